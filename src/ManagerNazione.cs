@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using AutoUpdate;
 using System.Data.SqlClient;
 
 namespace MergeOrder

@@ -8,7 +8,6 @@ using System.Xml;
 using System.Xml.Linq;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Controls;
 using System.Security.Principal;
 
 namespace MergeOrder {

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using ManagerOrdiniSeller;
+using static MergeOrder.ManagerOrdiniSeller;
 
 namespace MergeOrder.Dialog
 {
