@@ -3,7 +3,6 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 source ./services.sh
-export DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 dotnet build src/MergeOrder.csproj -nologo -v q
 cd src/bin/Debug/net48
 exec mono MergeOrder.exe

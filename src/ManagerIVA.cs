@@ -46,7 +46,7 @@ namespace MergeOrder
 
         public int getIVABusiness(string codiceIVA)
         {
-            int? ret = elenco.Where(item => item.codice == codiceIVA).Select(item => item.codBus).FirstOrDefault();
+            int? ret = elenco.Where(item => item.codice == codiceIVA).Select(item => (int?)item.codBus).FirstOrDefault();
 
             if (ret == null)
             {
@@ -76,7 +76,7 @@ namespace MergeOrder
 
         public decimal getValoreBusiness(string codiceIVA)
         {
-            decimal? ret = elenco.Where(item => item.codice == codiceIVA).Select(item => item.valore).FirstOrDefault();
+            decimal? ret = elenco.Where(item => item.codice == codiceIVA).Select(item => (decimal?)item.valore).FirstOrDefault();
 
             if (ret == null)
             {
