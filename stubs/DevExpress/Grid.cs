@@ -124,7 +124,17 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; (mainView as GridView)?.Bind(value); }
+            set
+            {
+                if (value is IDataReader reader)
+                {
+                    DataTable table = new DataTable();
+                    table.Load(reader);
+                    value = table;
+                }
+                dataSource = value;
+                (mainView as GridView)?.Bind(value);
+            }
         }
 
         public void RefreshDataSource() { (mainView as GridView)?.Bind(dataSource); }
@@ -166,7 +176,7 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumnCollection : List<GridColumn>
     {
-        public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
+        public GridColumn this[string fieldName] => this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
         public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
     }
 }
@@ -269,17 +279,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        /// <summary>Copies the rows of the source (a reader is read to the end) and builds the columns.</summary>
+        /// <summary>Takes the rows of the source and builds the columns.</summary>
         internal void Bind(object source)
         {
             if (grid == null || binding) return;
             binding = true;
-            if (source is IDataReader reader)
-            {
-                DataTable table = new DataTable();
-                table.Load(reader);
-                source = table;
-            }
             IList list = source == null ? null : ListBindingHelper.GetList(source) as IList;
             rows = list ?? new object[0];
             properties = ListBindingHelper.GetListItemProperties(source ?? new object[0]);
