@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts what the program and its tests need on this machine: an X display (Xvfb) when there is none,
 # PostgreSQL, and the SQL Server stand-in (stubs/SqlServer) on 127.0.0.1:14330 with the ERP's tables and
-# the staging schema sql/BusImport.sql. Sourced by run-tests.sh (which passes --reset: fresh schemas)
+# the staging schema sql/BusImport.sql, and the BUSService stand-in (stubs/BusService) on 127.0.0.1:8733. Sourced by run-tests.sh (which passes --reset: fresh schemas)
 # and start.sh (which keeps what is there).
 here=$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)
 export LANG=it_IT.UTF-8 MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
@@ -25,5 +25,13 @@ nohup dotnet "$here/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll" ${SERVICES_
   --load LORDERA="$here/stubs/SqlServer/Lordera.sql" --load BusImport="$here/sql/BusImport.sql" > "$here/tmp/sqlserver.log" 2>&1 &
 for i in $(seq 1 60); do
   (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break
+  sleep 0.5
+done
+
+pkill -f "stubs/BusService/bin" 2>/dev/null || true
+dotnet build "$here/stubs/BusService/BusService.csproj" -nologo -v q >/dev/null
+nohup dotnet "$here/stubs/BusService/bin/Debug/net10.0/BusService.dll" > "$here/tmp/busservice.log" 2>&1 &
+for i in $(seq 1 60); do
+  (exec 3<>/dev/tcp/127.0.0.1/8733) 2>/dev/null && break
   sleep 0.5
 done

@@ -62,6 +62,8 @@ INSERT INTO tabvalu VALUES (2, '£', 1);
 INSERT INTO tabvalu VALUES (3, 'CHF', 1);
 INSERT INTO tabvalu VALUES (4, 'SEK', 1);
 INSERT INTO tabvalu VALUES (5, 'PLN', 1);
+-- The marketplace's own customer account (setting ContoAmazon), on which the confirmed orders are made.
+INSERT INTO anagra (codditt, an_conto, an_tipo, an_descr1, an_descr2, an_stato, an_persfg) VALUES ('LORDERA', 41000002, 'C', 'Amazon EU Sarl', 'AMAZON', 'L', 'G');
 INSERT INTO tabciva VALUES (22, 'Iva 22%', 22.00);
 INSERT INTO tabciva VALUES (10, 'Iva 10%', 10.00);
 INSERT INTO tabciva VALUES (4, 'Iva 4%', 4.00);
