@@ -9,6 +9,8 @@ namespace MergeOrder.Tests
     {
         public static frmMain Avvia()
         {
+            // A control would install the Windows Forms context, whose posts nothing pumps in a test.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             var frm = new frmMain();
             frm.Avvia();
             return frm;

@@ -59,6 +59,7 @@ sealed class Erp
     public void Handle(HttpListenerContext ctx)
     {
         string ns = "", op = "";
+        Console.WriteLine($"recv {ctx.Request.Headers["SOAPAction"]} {ctx.Request.ContentLength64} conn={ctx.Request.RemoteEndPoint}");
         Resp r;
         try
         {
@@ -67,6 +68,7 @@ sealed class Erp
             op = call.Name.LocalName;
             var p = call.Elements().ToDictionary(e => e.Name.LocalName, e => e.Value);
             lock (write) r = Call(op, p);
+            Console.WriteLine($"{op}: {(r.Esito ? "ok" : r.ErrDesc)} {r.Rifout}");
         }
         catch (Exception ex) { r = Resp.No(ex.Message); }
         XNamespace n = ns;
@@ -77,6 +79,8 @@ sealed class Erp
         var env = new XElement(XName.Get("Envelope", Soap), new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(XName.Get("Body", Soap), body));
         byte[] bytes = Encoding.UTF8.GetBytes(env.ToString(SaveOptions.DisableFormatting));
         ctx.Response.ContentType = "text/xml; charset=utf-8";
+        // One request a connection: Mono's HTTP client can stall when it reuses a kept-alive one.
+        ctx.Response.KeepAlive = false;
         ctx.Response.ContentLength64 = bytes.Length;
         ctx.Response.OutputStream.Write(bytes);
         ctx.Response.Close();
