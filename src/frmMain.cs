@@ -80,6 +80,11 @@ namespace MergeOrder
         private void Esegui(Action comando)
         {
             Cursor = Cursors.WaitCursor;
+            // Mono's web-service client waits on this thread for callbacks that it posts to the thread's
+            // context: a command runs without the Windows Forms context, or the first call never returns.
+            System.Threading.SynchronizationContext contesto = System.Threading.SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             try
             {
                 comando();
@@ -94,6 +99,8 @@ namespace MergeOrder
             }
             finally
             {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(contesto);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 Cursor = Cursors.Default;
             }
         }

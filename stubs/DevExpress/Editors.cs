@@ -160,10 +160,15 @@ namespace DevExpress.XtraBars
             Bars.Add(bar);
             if (form != null) Attach(bar);
         }
+        private ToolStrip lastTop;
         private void Attach(Bar bar)
         {
             bar.Strip.Dock = bar.IsStatusBar ? DockStyle.Bottom : DockStyle.Top;
             form.Controls.Add(bar.Strip);
+            if (bar.IsStatusBar) return;
+            // Each bar goes under the bars added before it.
+            if (lastTop != null) form.Controls.SetChildIndex(bar.Strip, form.Controls.GetChildIndex(lastTop));
+            lastTop = bar.Strip;
         }
         public void BeginInit() { }
         public void EndInit() { }
