@@ -67,7 +67,8 @@ namespace MergeOrder
             cnnBusiness = new SqlConnection(Properties.Settings.Default.cnnBusiness);
             cnnBusiness.Open();
 
-            mngNaz = new ManagerNazione(cnn, Properties.Settings.Default.cnnBusiness);
+            // The nations are looked up on cnnCheck: OrdineXML asks for its nation while its own reader on cnn is open.
+            mngNaz = new ManagerNazione(cnnCheck, Properties.Settings.Default.cnnBusiness);
             mngIva = new ManagerIva(cnn);
             mngUM = new ManagerUM(cnn);
             mngTP = new ManagerTipoPagamento(cnn);

@@ -239,6 +239,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private PropertyDescriptorCollection properties = new PropertyDescriptorCollection(null);
         private readonly List<int> selected = new List<int>();
         private readonly HashSet<int> expanded = new HashSet<int>();
+        private readonly Dictionary<int, GridView> details = new Dictionary<int, GridView>();
         private GridControl grid;
         private bool binding;
 
@@ -279,44 +280,52 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        /// <summary>Takes the rows of the source and builds the columns.</summary>
+        /// <summary>Takes the rows of the source and builds the columns; a detail view has no control of its own.</summary>
         internal void Bind(object source)
         {
-            if (grid == null || binding) return;
+            if (binding) return;
             binding = true;
             IList list = source == null ? null : ListBindingHelper.GetList(source) as IList;
             rows = list ?? new object[0];
             properties = ListBindingHelper.GetListItemProperties(source ?? new object[0]);
             selected.Clear();
             expanded.Clear();
+            details.Clear();
 
-            DataGridView g = grid.Grid;
-            g.DataSource = null;
-            g.Columns.Clear();
-            if (OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect)
-                g.Columns.Add(new DataGridViewCheckBoxColumn { Name = CheckColumn, HeaderText = "", Width = 28, SortMode = DataGridViewColumnSortMode.NotSortable });
+            DataGridView g = grid?.Grid;
+            if (g != null)
+            {
+                g.DataSource = null;
+                g.Columns.Clear();
+                if (OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect)
+                    g.Columns.Add(new DataGridViewCheckBoxColumn { Name = CheckColumn, HeaderText = "", Width = 28, SortMode = DataGridViewColumnSortMode.NotSortable });
+            }
             List<GridColumn> old = Columns.ToList();
             Columns.Clear();
             foreach (PropertyDescriptor p in properties)
             {
                 if (IsDetailList(p.PropertyType)) continue;
-                DataGridViewColumn c = p.PropertyType == typeof(bool)
-                    ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
-                    : new DataGridViewTextBoxColumn();
-                c.Name = p.Name;
-                c.DataPropertyName = p.Name;
-                c.HeaderText = p.Name;
-                c.ReadOnly = p.IsReadOnly;
-                c.SortMode = DataGridViewColumnSortMode.NotSortable;
-                g.Columns.Add(c);
                 GridColumn col = old.FirstOrDefault(o => o.FieldName == p.Name) ?? new GridColumn { FieldName = p.Name, Caption = p.Name };
                 col.View = this;
                 col.Property = p;
-                col.Cell = c;
-                c.Width = col.Width;
+                col.Cell = null;
+                if (g != null)
+                {
+                    DataGridViewColumn c = p.PropertyType == typeof(bool)
+                        ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
+                        : new DataGridViewTextBoxColumn();
+                    c.Name = p.Name;
+                    c.DataPropertyName = p.Name;
+                    c.HeaderText = p.Name;
+                    c.ReadOnly = p.IsReadOnly;
+                    c.SortMode = DataGridViewColumnSortMode.NotSortable;
+                    c.Width = col.Width;
+                    g.Columns.Add(c);
+                    col.Cell = c;
+                }
                 Columns.Add(col);
             }
-            g.DataSource = source;
+            if (g != null) g.DataSource = source;
             binding = false;
             ApplyFormatRules();
             UpdateTotalSummary();
@@ -405,7 +414,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool Evaluate(int rowHandle, string expression)
         {
             DataTable table = new DataTable { Locale = CultureInfo.InvariantCulture };
-            DataRow row = table.NewRow();
+            DataRow row;
             foreach (PropertyDescriptor p in properties)
             {
                 if (IsDetailList(p.PropertyType)) continue;
@@ -483,15 +492,35 @@ namespace DevExpress.XtraGrid.Views.Grid
             ShowDetail();
         }
 
+        /// <summary>
+        /// The view of an expanded row's details, or null. With no pattern view of its own, a detail view
+        /// takes the master view's settings: here its format rules.
+        /// </summary>
+        public BaseView GetDetailView(int rowHandle, int relationIndex)
+        {
+            if (!expanded.Contains(rowHandle) || relationIndex != 0) return null;
+            if (!details.TryGetValue(rowHandle, out GridView detail))
+            {
+                detail = new GridView();
+                foreach (GridFormatRule rule in FormatRules) detail.FormatRules.Add(rule);
+                detail.Bind(DetailRows(rowHandle));
+                details[rowHandle] = detail;
+            }
+            return detail;
+        }
+
         /// <summary>The details of the expanded rows, the current row's first, show under the grid.</summary>
         private void ShowDetail()
         {
             if (grid == null) return;
             int current = grid.Grid.CurrentCell?.RowIndex ?? -1;
             int row = expanded.Contains(current) ? current : expanded.Count > 0 ? expanded.Min() : -1;
-            IEnumerable detail = row < 0 ? null : DetailRows(row);
-            grid.Detail.DataSource = detail;
+            GridView detail = row < 0 ? null : (GridView)GetDetailView(row, 0);
+            grid.Detail.DataSource = detail == null ? null : DetailRows(row);
             grid.Detail.Visible = detail != null;
+            if (detail == null) return;
+            for (int i = 0; i < grid.Detail.Rows.Count && i < detail.RowCount; i++)
+                grid.Detail.Rows[i].DefaultCellStyle.BackColor = detail.GetRowBackColor(i);
         }
 
         private IEnumerable DetailRows(int rowHandle)

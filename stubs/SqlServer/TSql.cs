@@ -68,8 +68,14 @@ public static class TSql
     static string Text(IEnumerable<Tok> toks)
     {
         var sb = new StringBuilder();
+        Tok prev = null;
         foreach (Tok t in toks)
+        {
+            // [a]b and SELECT[a] were apart in T-SQL: keep two words apart once the brackets are gone.
+            if (prev != null && (prev.Kind is Kind.Word or Kind.Num) && (t.Kind is Kind.Word or Kind.Num)) sb.Append(' ');
             sb.Append(t.Kind == Kind.Quoted ? "\"" + t.Text + "\"" : t.Text);
+            prev = t;
+        }
         return sb.ToString();
     }
 
