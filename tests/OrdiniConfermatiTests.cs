@@ -131,5 +131,29 @@ namespace MergeOrder.Tests
                 Assert.Equal(52.5m, Db.Scalar(cnn, "SELECT rc_Valore FROM RigaCSV WHERE rc_ASIN = 'C5-1'"));
             }
         }
+        [Fact]
+        public void RigheDaSql_SoloQuelleNonGestite_DiventanoOrdini()
+        {
+            using (var cnn = Db.Staging())
+            {
+                Db.Exec(cnn, "DELETE FROM OrderVendorFile");
+                Db.Exec(cnn, "DELETE FROM OrdineVendorStati");
+                Db.Exec(cnn, "DELETE FROM Fornitore WHERE fo_IDBind = 5");
+                Db.Exec(cnn, "INSERT INTO Fornitore VALUES (5, 60000005, 'Fornitore cinque')");
+                string insert = "INSERT INTO OrderVendorFile (id_ordine, [Numero OdA/Ordine], [Fulfillment Center], [Numero esterno], barcode_bind, ASIN, " +
+                    "[Quantita ordinata], [Quantita ricevuta], Titolo, brand_bind, id_supplier_bind, [Istruzioni particolari], Costo) VALUES (@p0, @p1, 'MXP5 - X', 'SKU', '800', @p2, 4, 3, 'T', NULL, 5, 'n', 'EUR 10,50')";
+                Db.Exec(cnn, insert, 1, "C6-A", "C6-1");
+                Db.Exec(cnn, insert, 2, "C6-B", "C6-2");
+                Db.Exec(cnn, "INSERT INTO OrdineVendorStati VALUES (2, 1)");
+                using (var frm = Finestra.Avvia())
+                {
+                    var riga = frm.CaricaConfermatiDaDB().Single().Righe.Single();
+                    Assert.Equal("C6-A", riga.IDOrdine);
+                    Assert.Equal(10.50m, riga.Costo);
+                    Assert.Equal(60000005, riga.CodiceFornitore);
+                    Assert.Equal("", riga.Brand);
+                }
+            }
+        }
     }
 }

@@ -58,6 +58,7 @@ public static class TSql
             else if (c == '"') { int e = s.IndexOf('"', i + 1); i = e + 1; list.Add(new Tok(Kind.Quoted, s[(start + 1)..e])); }
             else if (char.IsDigit(c)) { while (i < s.Length && (char.IsDigit(s[i]) || s[i] == '.')) i++; list.Add(new Tok(Kind.Num, s[start..i])); }
             else if (IsWordChar(c) || c == '@') { i++; while (i < s.Length && IsWordChar(s[i])) i++; list.Add(new Tok(Kind.Word, s[start..i])); }
+            else if (i + 1 < s.Length && new[] { "<>", "<=", ">=", "!=", "||" }.Contains(s.Substring(i, 2))) { i += 2; list.Add(new Tok(Kind.Sym, s[start..i])); }
             else { i++; list.Add(new Tok(Kind.Sym, c.ToString())); }
         }
         return list;
