@@ -59,7 +59,6 @@ sealed class Erp
     public void Handle(HttpListenerContext ctx)
     {
         string ns = "", op = "";
-        Console.WriteLine($"recv {ctx.Request.Headers["SOAPAction"]} {ctx.Request.ContentLength64} conn={ctx.Request.RemoteEndPoint}");
         Resp r;
         try
         {

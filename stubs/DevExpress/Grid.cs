@@ -105,7 +105,7 @@ namespace DevExpress.XtraGrid
                 Name = "grid"
             };
             Detail = new DataGridView { Dock = DockStyle.Bottom, Height = 160, Visible = false, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, Name = "detail" };
-            Footer = new Label { Dock = DockStyle.Bottom, Visible = false, BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleRight, Name = "footer" };
+            Footer = new Label { Dock = DockStyle.Bottom, Visible = false, BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.TopLeft, Name = "footer" };
             Controls.Add(Grid);
             Controls.Add(Detail);
             Controls.Add(Footer);
@@ -240,6 +240,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private readonly List<int> selected = new List<int>();
         private readonly HashSet<int> expanded = new HashSet<int>();
         private readonly Dictionary<int, GridView> details = new Dictionary<int, GridView>();
+        private Color[] rowColors, detailColors;
         private GridControl grid;
         private bool binding;
 
@@ -277,6 +278,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.Grid.CellValueChanged += OnCellValueChanged;
                 grid.Grid.CurrentCellChanged += (s, e) => ShowDetail();
                 grid.Grid.DataError += (s, e) => e.ThrowException = false;
+                grid.Grid.CellFormatting += (s, e) => Paint(rowColors, e);
+                grid.Detail.CellFormatting += (s, e) => Paint(detailColors, e);
             }
         }
 
@@ -429,12 +432,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             catch (SyntaxErrorException) { return false; }
         }
 
+        /// <summary>Works out the rows' colours, which the control paints as it formats their cells.</summary>
         internal void ApplyFormatRules()
         {
             if (grid == null || binding) return;
-            DataGridView g = grid.Grid;
-            for (int i = 0; i < g.Rows.Count && i < rows.Count; i++)
-                g.Rows[i].DefaultCellStyle.BackColor = GetRowBackColor(i);
+            rowColors = Enumerable.Range(0, rows.Count).Select(GetRowBackColor).ToArray();
+            grid.Grid.Invalidate();
+        }
+
+        private static void Paint(Color[] colors, DataGridViewCellFormattingEventArgs e)
+        {
+            if (colors != null && e.RowIndex >= 0 && e.RowIndex < colors.Length && !colors[e.RowIndex].IsEmpty)
+                e.CellStyle.BackColor = colors[e.RowIndex];
         }
         #endregion
 
@@ -518,9 +527,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridView detail = row < 0 ? null : (GridView)GetDetailView(row, 0);
             grid.Detail.DataSource = detail == null ? null : DetailRows(row);
             grid.Detail.Visible = detail != null;
-            if (detail == null) return;
-            for (int i = 0; i < grid.Detail.Rows.Count && i < detail.RowCount; i++)
-                grid.Detail.Rows[i].DefaultCellStyle.BackColor = detail.GetRowBackColor(i);
+            detailColors = detail == null ? null : Enumerable.Range(0, detail.RowCount).Select(detail.GetRowBackColor).ToArray();
         }
 
         private IEnumerable DetailRows(int rowHandle)
