@@ -155,5 +155,22 @@ namespace MergeOrder.Tests
                 }
             }
         }
+        [Fact]
+        public void DocumentoSenzaRigheDaFatturare_RifiutatoDalGestionale_ArrivaComeErrore()
+        {
+            Pulisci("C7");
+            Csv("C7-A;MXP5 - X;1;A;C7-SKU;800;C7-ASIN;5;0;Uno;M;F;n;1;5");
+            using (var frm = Finestra.Avvia())
+            using (var erp = Db.Erp())
+            {
+                frm.CaricaOrdiniCSV(file, false);
+                frm.Vista().SelectRow(0);
+                var ex = Assert.Throws<Exception>(() => frm.ImportaDocumentiCSV());
+
+                Assert.Contains("Documento C7-A non salvato", ex.InnerException.Message);
+                Assert.Contains("senza righe", ex.InnerException.Message);
+                Assert.Equal(0L, Convert.ToInt64(Db.Scalar(erp, "SELECT count(*) FROM testmag WHERE tm_riferim = 'C7-A'")));
+            }
+        }
     }
 }
