@@ -69,14 +69,12 @@ namespace DevExpress.XtraGrid
         public bool StopIfTrue { get; set; }
     }
 
-    public class GridFormatRuleCollection : Collection<GridFormatRule>
+    public class GridFormatRuleCollection : System.Collections.ObjectModel.Collection<GridFormatRule>
     {
         private readonly GridView view;
         internal GridFormatRuleCollection(GridView owner) { view = owner; }
         protected override void InsertItem(int index, GridFormatRule item) { base.InsertItem(index, item); view.ApplyFormatRules(); }
     }
-
-    public class Collection<T> : System.Collections.ObjectModel.Collection<T> { }
 
     public class ViewCollection : List<BaseView>
     {

@@ -88,7 +88,6 @@ public static class TSql
         // [name] and "name": a plain name is folded as PostgreSQL folds unquoted names; any other keeps its quotes, lower case.
         var toks = input.Select(t => t.Kind != Kind.Quoted ? t
             : Regex.IsMatch(t.Text, "^[A-Za-z_][A-Za-z0-9_]*$") ? new Tok(Kind.Word, t.Text) : new Tok(Kind.Quoted, t.Text.ToLowerInvariant())).ToList();
-        var sig = new List<Tok>();
         var outp = new List<Tok>();
         for (int i = 0; i < toks.Count; i++)
         {
