@@ -84,6 +84,7 @@ namespace MergeOrder
             // Mono's web-service client waits on this thread for callbacks that it posts to the thread's
             // context: a command runs without the Windows Forms context, or the first call never returns.
             System.Threading.SynchronizationContext contesto = System.Threading.SynchronizationContext.Current;
+            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
             WindowsFormsSynchronizationContext.AutoInstall = false;
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             try
@@ -101,7 +102,7 @@ namespace MergeOrder
             finally
             {
                 System.Threading.SynchronizationContext.SetSynchronizationContext(contesto);
-                WindowsFormsSynchronizationContext.AutoInstall = true;
+                WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
                 Cursor = Cursors.Default;
             }
         }

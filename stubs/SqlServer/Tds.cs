@@ -209,7 +209,6 @@ public sealed class TdsSession
             {
                 pos++;
                 int len = b[pos++];
-                p.Type = typeof(long);
                 p.Value = len switch
                 {
                     0 => null,
