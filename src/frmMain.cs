@@ -109,13 +109,15 @@ namespace MergeOrder
 
         private void MostraGriglia(grdMain griglia)
         {
+            griglia.Dock = DockStyle.Fill;
+            pnlMain.Controls.Add(griglia);
+            // Mono raises no Leave on a grid that is removed: focus moves to the new grid first, so the grid it replaces leaves and saves its layout.
+            ActiveControl = griglia;
             if (GrigliaCorrente != null)
             {
                 pnlMain.Controls.Remove(GrigliaCorrente);
                 GrigliaCorrente.Dispose();
             }
-            griglia.Dock = DockStyle.Fill;
-            pnlMain.Controls.Add(griglia);
             GrigliaCorrente = griglia;
         }
 

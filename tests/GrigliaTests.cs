@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using DevExpress.XtraGrid.Views.Grid;
 using MergeOrder.Pannelli;
 using Xunit;
@@ -86,7 +85,7 @@ namespace MergeOrder.Tests
                 var vista = frm.Vista();
                 vista.Columns["Destinazione"].Width = 321;
                 vista.Columns["ValoreSpedito"].Visible = false;
-                typeof(System.Windows.Forms.Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm.GrigliaCorrente, new object[] { EventArgs.Empty });
+                frm.MostraRigheSalvate();
 
                 frm.CaricaOrdiniCSV(file, false);
                 vista = frm.Vista();

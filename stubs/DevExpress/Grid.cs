@@ -166,7 +166,7 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get; set; }
         public string Caption { get; set; }
         public GridColumnSummaryItem SummaryItem { get; }
-        public int Width { get { return width; } set { width = value; if (Cell != null) Cell.Width = value; } }
+        public int Width { get { return Cell?.Width ?? width; } set { width = value; if (Cell != null) Cell.Width = value; } }
         public bool Visible { get { return Cell == null || Cell.Visible; } set { if (Cell != null) Cell.Visible = value; } }
         public int VisibleIndex { get { return Cell?.DisplayIndex ?? -1; } set { if (Cell != null && value >= 0) Cell.DisplayIndex = Math.Min(value, Cell.DataGridView.Columns.Count - 1); } }
         public Type ColumnType => Property?.PropertyType;
