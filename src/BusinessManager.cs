@@ -99,13 +99,13 @@ namespace MergeOrder
             cmdGetVauta.Parameters.Add(new SqlParameter("@data", System.Data.SqlDbType.Date));
 
             cmdImpostaValoreInValutaOrdine = new SqlCommand(@"update movord set mo_prezvalc=mo_prezzo, mo_valorev=mo_valore from movord 
- inner join testord on movord.codditt = testord.codditt and movord.mo_anno = testord.td_anno and movord.mo_serie = testord.td_serie and movord.mo_numord = testord.td_numord 
+ inner join testord on movord.codditt = testord.codditt and movord.mo_tipork = testord.td_tipork and movord.mo_anno = testord.td_anno and movord.mo_serie = testord.td_serie and movord.mo_numord = testord.td_numord 
  WHERE td_riferimpa = @Numero AND td_serie = @Serie", cnn);
             cmdImpostaValoreInValutaOrdine.Parameters.Add(new SqlParameter("@Numero", System.Data.SqlDbType.NVarChar, 100));
             cmdImpostaValoreInValutaOrdine.Parameters.Add(new SqlParameter("@Serie", System.Data.SqlDbType.NVarChar, 100));
 
             cmdImpostaValoreInValutaDocumento = new SqlCommand(@"update movmag set mm_prezvalc=mm_prezzo * @Cambio, mm_valorev=mm_valore * @Cambio from movmag 
- inner join testmag on movmag.codditt = testmag.codditt and movmag.mm_anno = testmag.tm_anno and movmag.mm_serie = testmag.tm_serie and movmag.mm_numdoc = testmag.tm_numdoc 
+ inner join testmag on movmag.codditt = testmag.codditt and movmag.mm_tipork = testmag.tm_tipork and movmag.mm_anno = testmag.tm_anno and movmag.mm_serie = testmag.tm_serie and movmag.mm_numdoc = testmag.tm_numdoc 
  WHERE tm_riferimpa = @Numero AND tm_serie = @Serie", cnn);
             cmdImpostaValoreInValutaDocumento.Parameters.Add(new SqlParameter("@Cambio", System.Data.SqlDbType.Decimal));
             cmdImpostaValoreInValutaDocumento.Parameters.Add(new SqlParameter("@Numero", System.Data.SqlDbType.NVarChar, 100));
@@ -612,7 +612,7 @@ FROM            movord INNER JOIN
             }
             catch (Exception ex)
             {
-                ex = ex;
+                throw new Exception("Errore nella lettura delle aliquote IVA", ex);
             }
             finally
             {

@@ -19,7 +19,7 @@ namespace MergeOrder
                 return null;
             }
 
-            for (int rowHandle = 0; rowHandle < view.DataRowCount - 1; rowHandle++)
+            for (int rowHandle = 0; rowHandle < view.DataRowCount; rowHandle++)
             {
                 decimal.TryParse(view.GetRowCellValue(rowHandle, przCol)+"",out val); 
                 totale += val;

@@ -98,13 +98,12 @@ namespace MergeOrder
         {
             Cambio prev = null;
 
-            List<Cambio> appCambi = (from cmb in cambi orderby cmb.dataValidita select cmb).ToList()  ;
+            List<Cambio> appCambi = (from cmb in cambi orderby cmb.IdValutaBusiness, cmb.dataValidita select cmb).ToList()  ;
             foreach (Cambio chiave in appCambi)
             {
-                // Variabile prev al primo giro è vuota quindi salto il codice per le date mancanti
-                if (prev != null)
+                // Variabile prev al primo giro di ogni valuta è vuota o di un'altra valuta quindi salto il codice per le date mancanti
+                if (prev != null && prev.IdValutaBusiness == chiave.IdValutaBusiness)
                 {
-                    prev.dataValidita = prev.dataValidita.AddDays(1);
                     while (prev.dataValidita < chiave.dataValidita)
                     {
                         AggiornaCambioBusiness(prev);

@@ -138,10 +138,12 @@ namespace MergeOrder
                     XmlDocument mioDoc = new XmlDocument();
                     mioDoc.AppendChild(mioDoc.CreateElement("TestataDocumento"));
 
-                    XmlAttribute appAttributo = mioDoc.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                    XmlAttribute appAttributo = mioDoc.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                    appAttributo.Value = "http://www.w3.org/2001/XMLSchema-instance";
                     mioDoc.DocumentElement.Attributes.Append(appAttributo);
 
-                    appAttributo = mioDoc.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                    appAttributo = mioDoc.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                    appAttributo.Value = "http://www.w3.org/2001/XMLSchema";
                     mioDoc.DocumentElement.Attributes.Append(appAttributo);
 
                     appAttributo = mioDoc.CreateAttribute("xmlns");
@@ -290,9 +292,11 @@ namespace MergeOrder
                             appRighe++;
                             XmlDocument mioDoc = new XmlDocument();
                             mioDoc.AppendChild(mioDoc.CreateElement("RigaDocumento"));
-                            XmlAttribute appAttributo = mioDoc.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                            XmlAttribute appAttributo = mioDoc.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                            appAttributo.Value = "http://www.w3.org/2001/XMLSchema-instance";
                             mioDoc.DocumentElement.Attributes.Append(appAttributo);
-                            appAttributo = mioDoc.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                            appAttributo = mioDoc.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                            appAttributo.Value = "http://www.w3.org/2001/XMLSchema";
                             mioDoc.DocumentElement.Attributes.Append(appAttributo);
                             appAttributo = mioDoc.CreateAttribute("xmlns");
                             appAttributo.Value = "NorletorBusService";
@@ -444,10 +448,12 @@ namespace MergeOrder
                     XmlDocument mioDoc = new XmlDocument();
                     mioDoc.AppendChild(mioDoc.CreateElement("TestataOrdineEx"));
 
-                    XmlAttribute appAttributo = mioDoc.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                    XmlAttribute appAttributo = mioDoc.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                    appAttributo.Value = "http://www.w3.org/2001/XMLSchema-instance";
                     mioDoc.DocumentElement.Attributes.Append(appAttributo);
 
-                    appAttributo = mioDoc.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                    appAttributo = mioDoc.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                    appAttributo.Value = "http://www.w3.org/2001/XMLSchema";
                     mioDoc.DocumentElement.Attributes.Append(appAttributo);
 
                     appAttributo = mioDoc.CreateAttribute("xmlns");
@@ -631,9 +637,11 @@ namespace MergeOrder
                         appRighe++;
                         XmlDocument mioDoc = new XmlDocument();
                         mioDoc.AppendChild(mioDoc.CreateElement("RigaOrdineEx"));
-                        XmlAttribute appAttributo = mioDoc.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                        XmlAttribute appAttributo = mioDoc.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                        appAttributo.Value = "http://www.w3.org/2001/XMLSchema-instance";
                         mioDoc.DocumentElement.Attributes.Append(appAttributo);
-                        appAttributo = mioDoc.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                        appAttributo = mioDoc.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                        appAttributo.Value = "http://www.w3.org/2001/XMLSchema";
                         mioDoc.DocumentElement.Attributes.Append(appAttributo);
                         appAttributo = mioDoc.CreateAttribute("xmlns");
                         appAttributo.Value = "NorletorBusService";
@@ -752,9 +760,11 @@ namespace MergeOrder
                 XmlElement appNodo;
                 XmlDocument mioDoc = new XmlDocument();
                 mioDoc.AppendChild(mioDoc.CreateElement("ArticoloEx"));
-                XmlAttribute appAttributo = mioDoc.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                XmlAttribute appAttributo = mioDoc.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                appAttributo.Value = "http://www.w3.org/2001/XMLSchema-instance";
                 mioDoc.DocumentElement.Attributes.Append(appAttributo);
-                appAttributo = mioDoc.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                appAttributo = mioDoc.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                appAttributo.Value = "http://www.w3.org/2001/XMLSchema";
                 mioDoc.DocumentElement.Attributes.Append(appAttributo);
                 appAttributo = mioDoc.CreateAttribute("xmlns");
                 appAttributo.Value = "NorletorBusService";

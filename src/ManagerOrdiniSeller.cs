@@ -1069,10 +1069,12 @@ where ob_id_ordine_bind=@IDOrdine"
                 xmlConto.AppendChild(xmlConto.CreateElement("ContoEx"));
 
                 XmlAttribute attr;
-                attr = xmlConto.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                attr = xmlConto.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                attr.Value = "http://www.w3.org/2001/XMLSchema-instance";
                 xmlConto.DocumentElement.Attributes.Append(attr);
 
-                attr = xmlConto.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                attr = xmlConto.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                attr.Value = "http://www.w3.org/2001/XMLSchema";
                 xmlConto.DocumentElement.Attributes.Append(attr);
 
                 attr = xmlConto.CreateAttribute("xmlns");
@@ -1177,10 +1179,10 @@ where ob_id_ordine_bind=@IDOrdine"
                     xmlDest.AppendChild(xmlDest.CreateElement("TestataOrdine"));
                     XmlElement elem;
                     XmlAttribute attr;
-                    attr = xmlDest.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                    attr = xmlDest.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
                     attr.Value = "http://www.w3.org/2001/XMLSchema-instance";
                     xmlDest.DocumentElement.Attributes.Append(attr);
-                    attr = xmlDest.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                    attr = xmlDest.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
                     attr.Value = "http://www.w3.org/2001/XMLSchema";
                     xmlDest.DocumentElement.Attributes.Append(attr);
                     attr = xmlDest.CreateAttribute("xmlns");
@@ -1243,9 +1245,11 @@ where ob_id_ordine_bind=@IDOrdine"
                     XmlElement elem;
 
                     XmlAttribute attr;
-                    attr = xmlOrdine.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                    attr = xmlOrdine.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                    attr.Value = "http://www.w3.org/2001/XMLSchema-instance";
                     xmlOrdine.DocumentElement.Attributes.Append(attr);
-                    attr = xmlOrdine.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                    attr = xmlOrdine.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                    attr.Value = "http://www.w3.org/2001/XMLSchema";
                     xmlOrdine.DocumentElement.Attributes.Append(attr);
                     attr = xmlOrdine.CreateAttribute("xmlns");
                     attr.Value = "NorletorBusService";
@@ -1385,9 +1389,11 @@ where ob_id_ordine_bind=@IDOrdine"
                         XmlElement elem;
                         XmlAttribute attr;
                         xmlRiga.AppendChild(xmlRiga.CreateElement("RigaDocumento"));
-                        attr = xmlRiga.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                        attr = xmlRiga.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                        attr.Value = "http://www.w3.org/2001/XMLSchema-instance";
                         xmlRiga.DocumentElement.Attributes.Append(attr);
-                        attr = xmlRiga.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                        attr = xmlRiga.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                        attr.Value = "http://www.w3.org/2001/XMLSchema";
                         xmlRiga.DocumentElement.Attributes.Append(attr);
                         attr = xmlRiga.CreateAttribute("xmlns");
                         attr.Value = "NorletorBusService";
@@ -1504,9 +1510,11 @@ where ob_id_ordine_bind=@IDOrdine"
                         XmlElement elem;
                         XmlAttribute attr;
                         xmlRiga.AppendChild(xmlRiga.CreateElement("RigaDocumento"));
-                        attr = xmlRiga.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                        attr = xmlRiga.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                        attr.Value = "http://www.w3.org/2001/XMLSchema-instance";
                         xmlRiga.DocumentElement.Attributes.Append(attr);
-                        attr = xmlRiga.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                        attr = xmlRiga.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                        attr.Value = "http://www.w3.org/2001/XMLSchema";
                         xmlRiga.DocumentElement.Attributes.Append(attr);
                         attr = xmlRiga.CreateAttribute("xmlns");
                         attr.Value = "NorletorBusService";
@@ -1606,9 +1614,11 @@ where ob_id_ordine_bind=@IDOrdine"
                 XmlElement elem;
 
                 XmlAttribute attr;
-                attr = xmlOrdine.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                attr = xmlOrdine.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                attr.Value = "http://www.w3.org/2001/XMLSchema-instance";
                 xmlOrdine.DocumentElement.Attributes.Append(attr);
-                attr = xmlOrdine.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                attr = xmlOrdine.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                attr.Value = "http://www.w3.org/2001/XMLSchema";
                 xmlOrdine.DocumentElement.Attributes.Append(attr);
                 attr = xmlOrdine.CreateAttribute("xmlns");
                 attr.Value = "NorletorBusService";
@@ -1775,9 +1785,11 @@ where ob_id_ordine_bind=@IDOrdine"
                             XmlElement elem;
                             XmlAttribute attr;
                             xmlRiga.AppendChild(xmlRiga.CreateElement("RigaOrdineEx"));
-                            attr = xmlRiga.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                            attr = xmlRiga.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                            attr.Value = "http://www.w3.org/2001/XMLSchema-instance";
                             xmlRiga.DocumentElement.Attributes.Append(attr);
-                            attr = xmlRiga.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                            attr = xmlRiga.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                            attr.Value = "http://www.w3.org/2001/XMLSchema";
                             xmlRiga.DocumentElement.Attributes.Append(attr);
                             attr = xmlRiga.CreateAttribute("xmlns");
                             attr.Value = "NorletorBusService";
@@ -1884,9 +1896,11 @@ where ob_id_ordine_bind=@IDOrdine"
                 XmlElement elem;
 
                 XmlAttribute attr;
-                attr = xmlArticolo.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                attr = xmlArticolo.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                attr.Value = "http://www.w3.org/2001/XMLSchema-instance";
                 xmlArticolo.DocumentElement.Attributes.Append(attr);
-                attr = xmlArticolo.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                attr = xmlArticolo.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                attr.Value = "http://www.w3.org/2001/XMLSchema";
                 xmlArticolo.DocumentElement.Attributes.Append(attr);
                 attr = xmlArticolo.CreateAttribute("xmlns");
                 attr.Value = "NorletorBusService";

@@ -353,10 +353,10 @@ namespace MergeOrder {
                 XmlDocument doc = new XmlDocument();
                 #region Intestazione
                 doc.AppendChild(doc.CreateElement("ContoEx"));
-                XmlAttribute attr = doc.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                XmlAttribute attr = doc.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
                 attr.Value = "http://www.w3.org/2001/XMLSchema-instance";
                 doc.DocumentElement.Attributes.Append(attr);
-                attr = doc.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                attr = doc.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
                 attr.Value = "http://www.w3.org/2001/XMLSchema";
                 doc.DocumentElement.Attributes.Append(attr);
                 attr = doc.CreateAttribute("xmlns");

@@ -57,9 +57,11 @@ namespace MergeOrder
 
                 System.Xml.XmlDocument oDoc = new System.Xml.XmlDocument();
                 oDoc.AppendChild(oDoc.CreateElement("ArticoloEx"));
-                System.Xml.XmlAttribute oAtt = oDoc.CreateAttribute("xsi", "xmlns", "http://www.w3.org/2001/XMLSchema-instance");
+                System.Xml.XmlAttribute oAtt = oDoc.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
+                oAtt.Value = "http://www.w3.org/2001/XMLSchema-instance";
                 oDoc.DocumentElement.Attributes.Append(oAtt);
-                oAtt = oDoc.CreateAttribute("xsd", "xmlns", "http://www.w3.org/2001/XMLSchema");
+                oAtt = oDoc.CreateAttribute("xmlns", "xsd", "http://www.w3.org/2000/xmlns/");
+                oAtt.Value = "http://www.w3.org/2001/XMLSchema";
                 oDoc.DocumentElement.Attributes.Append(oAtt);
                 oAtt = oDoc.CreateAttribute("xmlns");
                 oAtt.Value = "NorletorBusService";

@@ -135,6 +135,10 @@ namespace MergeOrder.Tests
                 frm.CaricaOrdiniXML(file);
                 frm.Vista().SelectRow(0);
                 frm.Vista().SelectRow(1);
+                // A line of a document of another type with the year, series and number the UK document gets.
+                object numero = Db.Scalar(erp, "SELECT coalesce(max(tm_numdoc), 0) + 1 FROM testmag WHERE tm_tipork = 'R' AND tm_anno = 2026 AND tm_serie = 'UK'");
+                Db.Exec(erp, "INSERT INTO movmag (codditt, mm_tipork, mm_anno, mm_serie, mm_numdoc, mm_riga, mm_prezzo) VALUES (@p0, 'Z', 2026, 'UK', @p1, 1, 10)",
+                    Properties.Settings.Default.Ditta, numero);
                 frm.ImportaDocumentiXML();
 
                 Assert.Equal(24.40m, Db.Scalar(erp, "SELECT tm_pagato FROM testmag WHERE tm_riferimpa = 'S5-IT'"));
@@ -146,6 +150,7 @@ namespace MergeOrder.Tests
                 decimal valuta = (decimal)Db.Scalar(erp, "SELECT mm_prezvalc FROM movmag INNER JOIN testmag ON tm_numdoc = mm_numdoc AND tm_serie = mm_serie AND tm_tipork = mm_tipork " +
                     "WHERE tm_riferimpa = 'S5-UK' AND mm_codart = 'S5-ART'");
                 Assert.Equal(Math.Round(prezzo * 0.85m, 4), valuta);
+                Assert.Equal(DBNull.Value, Db.Scalar(erp, "SELECT mm_prezvalc FROM movmag WHERE mm_tipork = 'Z' AND mm_numdoc = @p0", numero));
             }
         }
 

@@ -20,7 +20,8 @@ namespace MergeOrder.Tests
             File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><gesmes:Envelope xmlns:gesmes=\"http://www.gesmes.org/xml/2002-08-01\" " +
                 "xmlns=\"http://www.ecb.int/vocabulary/2002-08-01/eurofxref\"><gesmes:subject>Reference rates</gesmes:subject><Cube>" +
                 "<Cube time=\"2026-03-13\"><Cube currency=\"USD\" rate=\"1.0850\"/><Cube currency=\"XYZ\" rate=\"9.9\"/></Cube>" +
-                "<Cube time=\"2026-03-12\"><Cube currency=\"USD\" rate=\"1.0800\"/></Cube></Cube></gesmes:Envelope>");
+                "<Cube time=\"2026-03-12\"><Cube currency=\"USD\" rate=\"1.0800\"/></Cube>" +
+                "<Cube time=\"2026-03-09\"><Cube currency=\"USD\" rate=\"1.0700\"/><Cube currency=\"GBP\" rate=\"0.8400\"/></Cube></Cube></gesmes:Envelope>");
             using (var frm = Finestra.Avvia())
             using (var erp = Db.Erp())
             {
@@ -28,6 +29,9 @@ namespace MergeOrder.Tests
                 frm.AggiornaCambi(file);
 
                 Assert.Equal(1.0800m, Db.Scalar(erp, "SELECT wx_cambio FROM cambi WHERE wx_codvalu = 1 AND wx_dtvalid = @p0", new DateTime(2026, 3, 12)));
+                // The days missing between two rates of a currency take that currency's earlier rate.
+                Assert.Equal(1.0700m, Db.Scalar(erp, "SELECT wx_cambio FROM cambi WHERE wx_codvalu = 1 AND wx_dtvalid = @p0", new DateTime(2026, 3, 10)));
+                Assert.Equal(1.0700m, Db.Scalar(erp, "SELECT wx_cambio FROM cambi WHERE wx_codvalu = 1 AND wx_dtvalid = @p0", new DateTime(2026, 3, 11)));
                 Assert.Equal(1.0850m, Db.Scalar(erp, "SELECT wx_cambio FROM cambi WHERE wx_codvalu = 1 AND wx_dtvalid = @p0", new DateTime(2026, 3, 14)));
                 Assert.Equal(1.0850m, Db.Scalar(erp, "SELECT wx_cambio FROM cambi WHERE wx_codvalu = 1 AND wx_dtvalid = @p0", new DateTime(2026, 3, 15)));
                 Assert.Equal(1.0850m, Db.Scalar(erp, "SELECT tb_cambeuro FROM tabvalu WHERE tb_codvalu = 1"));

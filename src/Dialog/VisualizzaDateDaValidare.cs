@@ -48,7 +48,7 @@ namespace MergeOrder.Dialog
             List<OrdineXML> ordiniTemp = ordiniBind.Where(appOrd => !appOrd.DataValida).ToList();
 
             //Inserisco nella mia lista temporanea soltanto gli ordini ordinati per data
-            foreach (var o in ordiniTemp.OrderBy(o => o.Data))
+            foreach (var o in ordiniTemp.OrderBy(o => DateTime.Parse(o.Data)))
             {
                 ordini.Add(new ValidaDate(o));
             }

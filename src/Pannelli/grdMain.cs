@@ -412,14 +412,17 @@ namespace MergeOrder.Pannelli
                 case Griglia.ORDINIXML:
                     SqlConnection cnn = new SqlConnection(Properties.Settings.Default.cnn);
                     cnn.Open();
-                    // The seller manager and the ManagerIva it gets share one connection. The
-                    // BusinessManager gets its own connection string.
-                    ManagerOrdiniSeller manOrd = new ManagerOrdiniSeller(cnn, new BusinessManager(Properties.Settings.Default.cnnBusiness, new ManagerIva(cnn)));
-                    // The cast works only while DataSource is still the list given to the
-                    // seller-order constructor, or the one that ControllaDateValide put back.
-                    List<ManagerOrdiniSeller.OrdineXML> lstSeller = (List<ManagerOrdiniSeller.OrdineXML>)gridControl1.DataSource;
-                    manOrd.SalvaOrdini(lstSeller);
-                    cnn.Close();
+                    try
+                    {
+                        // The seller manager and the ManagerIva it gets share one connection. The
+                        // BusinessManager gets its own connection string.
+                        ManagerOrdiniSeller manOrd = new ManagerOrdiniSeller(cnn, new BusinessManager(Properties.Settings.Default.cnnBusiness, new ManagerIva(cnn)));
+                        // The cast works only while DataSource is still the list given to the
+                        // seller-order constructor, or the one that ControllaDateValide put back.
+                        List<ManagerOrdiniSeller.OrdineXML> lstSeller = (List<ManagerOrdiniSeller.OrdineXML>)gridControl1.DataSource;
+                        manOrd.SalvaOrdini(lstSeller);
+                    }
+                    finally { cnn.Close(); }
                     break;
 
                 default:
@@ -617,19 +620,22 @@ namespace MergeOrder.Pannelli
             {
                 SqlConnection cnn = new SqlConnection(Properties.Settings.Default.cnn);
                 cnn.Open();
-                List<ManagerOrdiniSeller.OrdineXML> ords = (List<ManagerOrdiniSeller.OrdineXML>)gridControl1.DataSource;
-                foreach (VisualizzaDateDaValidare.ValidaDate data in dlgValidaDate.ordini)
+                try
                 {
-                    // First throws if the dialog returns a Numero that is not in the bound list.
-                    // Because of this, the dialog's entries must come from the same list.
-                    ManagerOrdiniSeller.OrdineXML ord = ords.First(o => o.Numero == data.Numero);
-                    ord.AssegnaNuovaData(data.NuovaData, cnn);
+                    List<ManagerOrdiniSeller.OrdineXML> ords = (List<ManagerOrdiniSeller.OrdineXML>)gridControl1.DataSource;
+                    foreach (VisualizzaDateDaValidare.ValidaDate data in dlgValidaDate.ordini)
+                    {
+                        // First throws if the dialog returns a Numero that is not in the bound list.
+                        // Because of this, the dialog's entries must come from the same list.
+                        ManagerOrdiniSeller.OrdineXML ord = ords.First(o => o.Numero == data.Numero);
+                        ord.AssegnaNuovaData(data.NuovaData, cnn);
+                    }
+                    // Setting DataSource to null and then back makes the grid bind again, so it shows
+                    // the dates that AssegnaNuovaData changed in the same objects.
+                    gridControl1.DataSource = null;
+                    gridControl1.DataSource = ords;
                 }
-                // Setting DataSource to null and then back makes the grid bind again, so it shows
-                // the dates that AssegnaNuovaData changed in the same objects.
-                gridControl1.DataSource = null;
-                gridControl1.DataSource = ords;
-                cnn.Close();
+                finally { cnn.Close(); }
 
             }
             else log.Warn("ATTENZIONE! Il controllo delle date è stato annullato");
