@@ -1228,41 +1228,53 @@ namespace MergeOrder
             object appRisultato = SqlCercaTestata.ExecuteScalar();
             if (appRisultato == null)
             {
-
-                SqlSalvaTestata.Parameters["@Numero"].Value = ordine.IDOrdine;
-                SqlSalvaTestata.Parameters["@Data"].Value = ordine.DataOrdine;
-                SqlSalvaTestata.Parameters["@Destinazione"].Value = ordine.Destinazione;
-
-                SqlSalvaTestata.ExecuteNonQuery();
-
-                appRisultato = SqlCercaTestata.ExecuteScalar();
-                appIdOrdine = int.Parse(appRisultato.ToString());
-                int appRiga = 0;
-                foreach (OrdineCSV.Riga riga in ordine.Righe)
+                // Testata e righe in una transazione: se una riga non viene scritta non resta una testata senza righe
+                SqlTransaction trOrdine = SqlSalvaTestata.Connection.BeginTransaction();
+                SqlCercaTestata.Transaction = SqlSalvaTestata.Transaction = SqlSalvaRiga.Transaction = trOrdine;
+                try
                 {
-                    appRiga++;
-                    SqlSalvaRiga.Parameters["@IDOrdine"].Value = appIdOrdine;
-                    SqlSalvaRiga.Parameters["@IDRiga"].Value = appRiga;
-                    SqlSalvaRiga.Parameters["@Collo"].Value = riga.Collo;
-                    SqlSalvaRiga.Parameters["@Gestione"].Value = riga.Gestione;
-                    SqlSalvaRiga.Parameters["@SKU"].Value = riga.SKU;
-                    SqlSalvaRiga.Parameters["@EAN"].Value = riga.EAN;
 
-                    SqlSalvaRiga.Parameters["@ASIN"].Value = riga.ASIN;
-                    SqlSalvaRiga.Parameters["@Ordinata"].Value = riga.Ordinata;
+                    SqlSalvaTestata.Parameters["@Numero"].Value = ordine.IDOrdine;
+                    SqlSalvaTestata.Parameters["@Data"].Value = ordine.DataOrdine;
+                    SqlSalvaTestata.Parameters["@Destinazione"].Value = ordine.Destinazione;
 
-                    SqlSalvaRiga.Parameters["@Spedita"].Value = riga.Spedita;
+                    SqlSalvaTestata.ExecuteNonQuery();
+
+                    appRisultato = SqlCercaTestata.ExecuteScalar();
+                    appIdOrdine = int.Parse(appRisultato.ToString());
+                    int appRiga = 0;
+                    foreach (OrdineCSV.Riga riga in ordine.Righe)
+                    {
+                        appRiga++;
+                        SqlSalvaRiga.Parameters["@IDOrdine"].Value = appIdOrdine;
+                        SqlSalvaRiga.Parameters["@IDRiga"].Value = appRiga;
+                        SqlSalvaRiga.Parameters["@Collo"].Value = riga.Collo;
+                        SqlSalvaRiga.Parameters["@Gestione"].Value = riga.Gestione;
+                        SqlSalvaRiga.Parameters["@SKU"].Value = riga.SKU;
+                        SqlSalvaRiga.Parameters["@EAN"].Value = riga.EAN;
+
+                        SqlSalvaRiga.Parameters["@ASIN"].Value = riga.ASIN;
+                        SqlSalvaRiga.Parameters["@Ordinata"].Value = riga.Ordinata;
+
+                        SqlSalvaRiga.Parameters["@Spedita"].Value = riga.Spedita;
 
 
-                    SqlSalvaRiga.Parameters["@TitoloMelverio"].Value = riga.TitoloMelverio;
-                    SqlSalvaRiga.Parameters["@Brand"].Value = riga.Brand;
-                    SqlSalvaRiga.Parameters["@Fornitore"].Value = riga.Fornitore;
-                    SqlSalvaRiga.Parameters["@NotaProdotto"].Value = riga.NotaProdotto;
-                    SqlSalvaRiga.Parameters["@Costo"].Value = riga.Costo;
-                    SqlSalvaRiga.Parameters["@Valore"].Value = riga.Valore;
+                        SqlSalvaRiga.Parameters["@TitoloMelverio"].Value = riga.TitoloMelverio;
+                        SqlSalvaRiga.Parameters["@Brand"].Value = riga.Brand;
+                        SqlSalvaRiga.Parameters["@Fornitore"].Value = riga.Fornitore;
+                        SqlSalvaRiga.Parameters["@NotaProdotto"].Value = riga.NotaProdotto;
+                        SqlSalvaRiga.Parameters["@Costo"].Value = riga.Costo;
+                        SqlSalvaRiga.Parameters["@Valore"].Value = riga.Valore;
 
 
-                    SqlSalvaRiga.ExecuteNonQuery();
+                        SqlSalvaRiga.ExecuteNonQuery();
+                    }
+                    trOrdine.Commit();
+                }
+                catch
+                {
+                    trOrdine.Rollback();
+                    throw;
                 }
             }
         }

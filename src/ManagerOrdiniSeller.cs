@@ -534,7 +534,7 @@ namespace MergeOrder
                 Corriere = getNodo(Documento, STR_Corriere);
                 NotePiede = getNodo(Documento, STR_NotePiede);
                 PesoTotale = getNodo(Documento, STR_PesoTotale);
-                if (Documento.Attribute("CostVatCode") == null) CodIva = null;
+                if (Documento.Element("CostVatCode") == null) CodIva = null;
 				else CodIva = new CodificaIva(Documento.Element("CostVatCode"));
                 mngIva = appMngIva;
                 mngNazDest = appMngNazione;
@@ -546,7 +546,9 @@ namespace MergeOrder
                 mngIVA = appMngIva;
                 if (OrdNazione.ValutaCodInt != "")
                 {
-                    cj = Bus.getCambioValido(OrdNazione.Valuta, DateTime.Parse(Data));
+                    DateTime dataCambio;
+                    if (!DateTime.TryParse(Data, out dataCambio)) dataCambio = DateTime.Now;
+                    cj = Bus.getCambioValido(OrdNazione.Valuta, dataCambio);
                 }
                 else cj = 0;
                 CARICATO_DA_SQL = false;
@@ -676,6 +678,7 @@ where ob_id_ordine_bind=@IDOrdine"
                         if (dTotSc != 0)
                         {
                             Righe.Add(new Riga(Properties.Settings.Default.CodiceSconto, getSafeString(dr, "ob_coupon_code"), 1, "PZ", 0, CodIva, dTotSc, dTotSc, "", "", "", 0, ""));
+                            NumRighe++;
                         }
                         dr.Close();
 
@@ -925,7 +928,8 @@ where ob_id_ordine_bind=@IDOrdine"
             private static decimal strToDec(string valore)
             {
                 decimal ris;
-                if (valore.Contains(",")) ris = decimal.Parse(valore);
+                if (valore == "") ris = 0;
+                else if (valore.Contains(",")) ris = decimal.Parse(valore);
                 else
                 {
                     valore = valore.Replace('.', ',');
@@ -1056,7 +1060,7 @@ where ob_id_ordine_bind=@IDOrdine"
                     string[] ris = new string[3];
                     ris[0] = Numero;
                     ris[1] = Campi.ToString();
-                    ris[2] = Righe.ToString();
+                    ris[2] = NumRighe.ToString();
                     return ris;
                 }
             }
@@ -1490,7 +1494,7 @@ where ob_id_ordine_bind=@IDOrdine"
                         elem.InnerText = "S";
                         xmlRiga.DocumentElement.AppendChild(elem);
                         elem = xmlRiga.CreateElement("colli");
-                        elem.InnerText = riga.Prezzo.ToString();
+                        elem.InnerText = riga.Quantita.ToString();
                         xmlRiga.DocumentElement.AppendChild(elem);
                         elem = xmlRiga.CreateElement("flevas");
                         elem.InnerText = "S";

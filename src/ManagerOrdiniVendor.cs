@@ -207,7 +207,7 @@ namespace MergeOrder {
                     SqlSalvaRiga.Parameters["@ExternalID"].Value = riga.EXTERNAL_ID;
                     SqlSalvaRiga.Parameters["@Modello"].Value = riga.ABIS_STOCK;
                     SqlSalvaRiga.Parameters["@Descrizione"].Value = riga.TITLE;
-                    SqlSalvaRiga.Parameters["@QtaOrd"].Value = riga.CONFIRM_QTY;
+                    SqlSalvaRiga.Parameters["@QtaOrd"].Value = riga.SUBMITTED_QTY;
                     SqlSalvaRiga.Parameters["@ListPrice"].Value = riga.LIST_PRICE;
                     SqlSalvaRiga.Parameters["@DataIns"].Value = adesso;
 
@@ -257,7 +257,7 @@ namespace MergeOrder {
                     SqlAggiornaRiga.Parameters["@IDOrdine"].Value = idOrdine;
                     SqlAggiornaRiga.Parameters["@ExternalID"].Value = riga.EXTERNAL_ID;
                     SqlAggiornaRiga.Parameters["@Descrizione"].Value = riga.TITLE;
-                    SqlAggiornaRiga.Parameters["@QtaOrd"].Value = riga.CONFIRM_QTY;
+                    SqlAggiornaRiga.Parameters["@QtaOrd"].Value = riga.SUBMITTED_QTY;
                     SqlAggiornaRiga.Parameters["@ListPrice"].Value = riga.LIST_PRICE;
                     SqlAggiornaRiga.Parameters["@DataMod"].Value = adesso;
                     SqlAggiornaRiga.Parameters["@Asin"].Value = riga.ASIN;
@@ -364,15 +364,15 @@ namespace MergeOrder {
                 doc.DocumentElement.Attributes.Append(attr);
 
                 XmlElement el = doc.CreateElement("ID");
-                el.Value = idSessione.ToString();
+                el.InnerText = idSessione.ToString();
                 doc.DocumentElement.AppendChild(el);
 
                 el = doc.CreateElement("conto");
-                el.Value = 0.ToString();
+                el.InnerText = 0.ToString();
                 doc.DocumentElement.AppendChild(el);
 
                 el = doc.CreateElement("descr");
-                el.Value = "COSA METTERE QUI?";
+                el.InnerText = "COSA METTERE QUI?";
                 doc.DocumentElement.AppendChild(el);
                 #endregion
                 return doc;
@@ -501,14 +501,15 @@ namespace MergeOrder {
                     SqlCommand sqlCercaDemand = new SqlCommand("SELECT coalesce([supplier_sku],'') as supplier_sku,coalesce([amazonvendor_sku],'') as amazonvendor_sku,coalesce([bindcommerce_sku],'') as bindcommerce_sku,[last_update],coalesce([stock],0) as stock,0.0 AS Prezzo, Fornitori.Name FROM [TranscodingSKU] left join [Fornitori] on [TranscodingSKU].supplier_bind_id = Fornitori.IDBind  where amazonvendor_sku = @articolo or bindcommerce_sku = @articolo or [supplier_sku] = @articolo", cnn);
                     sqlCercaDemand.Parameters.AddWithValue("@articolo", sku);
                     SqlDataReader reader = sqlCercaDemand.ExecuteReader();
-                    while (reader.Read()) {
-                        totaleDisponybilita += reader.GetInt32(4);
+                    try {
+                        while (reader.Read()) {
+                            totaleDisponybilita += reader.GetInt32(4);
 
-                        lstDispo.Add(new Disponibilita(reader.GetString(0), reader.GetString(1),reader.GetString (2), reader.GetInt32 (4),reader.GetDecimal (5),reader.GetString (6)));
-
-                       
+                            lstDispo.Add(new Disponibilita(reader.GetString(0), reader.GetString(1),reader.GetString (2), reader.GetInt32 (4),reader.GetDecimal (5),reader.IsDBNull(6) ? "" : reader.GetString (6)));
+                        }
+                    } finally {
+                        reader.Close();
                     }
-                    reader.Close();
 
                 Fornitori = lstDispo.Count;
                     if (Fornitori ==1) {

@@ -41,9 +41,16 @@ namespace MergeOrder.Tests
         public void Foglio_DiDueOrdini_MostraDueOrdiniConLeRighe()
         {
             Foglio(("PO-1", "B01", "4"), ("PO-2", "B02", "3"), ("PO-1", "B03", "0"));
+            using (var cnn = Db.Staging())
+            {
+                // A SKU whose supplier is not among the suppliers.
+                Db.Exec(cnn, "DELETE FROM TranscodingSKU WHERE amazonvendor_sku = 'EXT-B01'");
+                Db.Exec(cnn, "INSERT INTO TranscodingSKU VALUES ('SUP-B01', 'EXT-B01', '', NULL, 7, 999)");
+            }
             using (var frm = Finestra.Avvia())
             {
                 var ordini = frm.CaricaOrdiniVendor(file);
+                Assert.Equal(7, ordini[0].Righe[0].Disponibilita);
 
                 Assert.Equal(new[] { "PO-1", "PO-2" }, ordini.Select(o => o.Numero));
                 Assert.Equal(2, ordini[0].Righe.Count);
@@ -70,6 +77,7 @@ namespace MergeOrder.Tests
                 frm.SalvaOrdiniVendor();
                 Assert.Equal(2L, Convert.ToInt64(Db.Scalar(cnn, "SELECT count(*) FROM RigaVendor")));
                 Assert.Equal(6m, Db.Scalar(cnn, "SELECT rv_QtaConf FROM RigaVendor WHERE rv_ASIN = 'B71'"));
+                Assert.Equal(4m, Db.Scalar(cnn, "SELECT rv_QtaOrd FROM RigaVendor WHERE rv_ASIN = 'B71'"));
                 Assert.NotNull(Db.Scalar(cnn, "SELECT ov_DataMod FROM OrdineVendor WHERE ov_Numero = 'PO-7'") as DateTime?);
 
                 frm.MostraRigheSalvate();

@@ -1,6 +1,6 @@
 // Part of the SQL Server stand-in (stubs/SqlServer): the TDS 7.4 side that System.Data.SqlClient talks to.
-// It reads PRELOGIN, LOGIN7, SQL batches and sp_executesql RPCs, and writes result sets, row counts and
-// errors as TDS tokens. The statements themselves run on PostgreSQL (see Backend.cs).
+// It reads PRELOGIN, LOGIN7, SQL batches, sp_executesql RPCs and transaction requests (begin, commit,
+// rollback), and writes result sets, row counts and errors as TDS tokens. The statements themselves run on PostgreSQL (see Backend.cs).
 using System.Buffers.Binary;
 using System.Net.Sockets;
 using System.Numerics;
@@ -18,7 +18,7 @@ public sealed class Result
 
 public sealed class TdsSession
 {
-    const byte SqlBatch = 1, Rpc = 3, Reply = 4, Attention = 6, Login7 = 16, PreLogin = 18;
+    const byte SqlBatch = 1, Rpc = 3, Reply = 4, Attention = 6, TransactionManager = 14, Login7 = 16, PreLogin = 18;
     static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
     static readonly DateTime Epoch1900 = new DateTime(1900, 1, 1);
 
@@ -43,6 +43,7 @@ public sealed class TdsSession
                     case Login7: Login(body); break;
                     case SqlBatch: Batch(body); break;
                     case Rpc: RpcCall(body); break;
+                    case TransactionManager: Transaction(body); break;
                     case Attention: Send(Done(0xFD, 0x20, 0)); break;
                     default: Send(Error($"Unsupported TDS message {type}"), Done(0xFD, 0x02, 0)); break;
                 }
@@ -139,6 +140,19 @@ public sealed class TdsSession
     {
         int skip = BinaryPrimitives.ReadInt32LittleEndian(b);
         Execute(Encoding.Unicode.GetString(b, skip, b.Length - skip), new List<Parameter>(), false);
+    }
+
+    /// <summary>Begin (5), commit (7) or rollback (8) of the connection's one transaction, whose id is always 1.</summary>
+    void Transaction(byte[] b)
+    {
+        int request = BinaryPrimitives.ReadUInt16LittleEndian(b.AsSpan(BinaryPrimitives.ReadInt32LittleEndian(b)));
+        byte[] id = { 8, 1, 0, 0, 0, 0, 0, 0, 0 }, none = { 0 };
+        try
+        {
+            backend.Execute(request == 5 ? "BEGIN" : request == 7 ? "COMMIT" : "ROLLBACK", new List<Parameter>());
+            Send(request == 5 ? EnvChange(8, id, none) : EnvChange((byte)(request == 7 ? 9 : 10), none, id), Done(0xFD, 0, 0));
+        }
+        catch (Exception ex) { Send(Error(ex.Message), Done(0xFD, 0x02, 0)); }
     }
 
     void RpcCall(byte[] b)
