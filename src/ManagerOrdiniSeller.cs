@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.Linq;
 using System.Security.Principal;
 using System.Xml;
@@ -395,7 +394,6 @@ namespace MergeOrder
         public class OrdineXML
         {
             private ManagerNazione mngNazDest;
-            private ManagerIva mngIva;
             private ManagerTipoPagamento mngTP;
             public BusinessManager mngBus;
 
@@ -441,11 +439,6 @@ namespace MergeOrder
 
             private ManagerUM mngUM;
             private ManagerIva mngIVA;
-
-            #region Dichiarazione Variabili...
-            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            private readonly decimal cj;
-            #endregion..
 
 
             public enum STATI_ORDINE
@@ -536,7 +529,6 @@ namespace MergeOrder
                 PesoTotale = getNodo(Documento, STR_PesoTotale);
                 if (Documento.Element("CostVatCode") == null) CodIva = null;
 				else CodIva = new CodificaIva(Documento.Element("CostVatCode"));
-                mngIva = appMngIva;
                 mngNazDest = appMngNazione;
                 mngTP = appMngTP;
                 OrdNazione = appMngNazione.getNazione(CliNazione);
@@ -548,9 +540,9 @@ namespace MergeOrder
                 {
                     DateTime dataCambio;
                     if (!DateTime.TryParse(Data, out dataCambio)) dataCambio = DateTime.Now;
-                    cj = Bus.getCambioValido(OrdNazione.Valuta, dataCambio);
+                    cambio = Bus.getCambioValido(OrdNazione.Valuta, dataCambio);
                 }
-                else cj = 0;
+                else cambio = 0;
                 CARICATO_DA_SQL = false;
             }
             public OrdineXML(int numero, SqlConnection cnn, ManagerNazione appMngNazione, ManagerUM appMngUM, ManagerIva appMngIva, ManagerTipoPagamento appMngTP, BusinessManager Bus, bool chkImporto, bool blnUsaDatiSupplier)
@@ -643,7 +635,6 @@ where ob_id_ordine_bind=@IDOrdine"
                         PesoTotale = "0";
                         CodIva = new CodificaIva(getSafeDecimal(dr, "ob_tax_percent"));
                         CliCodIVA = CodIva.codice;
-                        mngIva = appMngIva;
                         mngNazDest = appMngNazione;
                         mngTP = appMngTP;
                         mngBus = Bus;
@@ -656,17 +647,17 @@ where ob_id_ordine_bind=@IDOrdine"
                         {
                             if (getSafeString(dr, "ob_currency") == "EUR")
                             {
-                                cj = 0;
+                                cambio = 0;
                             }
                             else
                             {
                                 CodiceValuta = Bus.getIDValuta(getSafeString(dr, "ob_currency"), true);
-                                cj = Bus.getCambioValido(CodiceValuta, DateTime.Parse(Data));
+                                cambio = Bus.getCambioValido(CodiceValuta, DateTime.Parse(Data));
                             }
                         }
                         else
                         {
-                            cj = 0;
+                            cambio = 0;
                         }
                         decimal dSpese = getSafeDecimal(dr, "ob_order_shipping_total");
                         if (dSpese > 0)
@@ -1024,13 +1015,7 @@ where ob_id_ordine_bind=@IDOrdine"
 
             public List<Riga> Righe { get; set; }
 
-            public decimal cambio
-            {
-                get
-                {
-                    return cj;
-                }
-            }
+            public decimal cambio { get; }
 
             public int CodiceValuta { get; set; }
             public DateTime RiferimentoUltimaData { get; set; }
