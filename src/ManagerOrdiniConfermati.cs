@@ -399,10 +399,10 @@ namespace MergeOrder
                             mioDoc.DocumentElement.AppendChild(appElemento);
 
                             string appTipoO, appSerieO;
-                            int appAnnoO, appNumeroO, aPPRigaO;
+                            int appAnnoO, appNumeroO, appRigaO;
                           
 
-                           bool appImposta= Bus.ImpostaDatiOrdine("V", riga.ASIN, appOrdine.IDOrdine, out appTipoO, out appAnnoO, out appSerieO, out appNumeroO, out aPPRigaO);
+                           bool appImposta= Bus.ImpostaDatiOrdine("V", riga.ASIN, appOrdine.IDOrdine, out appTipoO, out appAnnoO, out appSerieO, out appNumeroO, out appRigaO);
                             if (appImposta) { 
                             appElemento = mioDoc.CreateElement("ortipo");
                             appElemento.InnerText = appTipoO;
@@ -421,7 +421,7 @@ namespace MergeOrder
                             mioDoc.DocumentElement.AppendChild(appElemento);
 
                             appElemento = mioDoc.CreateElement("orriga");
-                            appElemento.InnerText = aPPRigaO.ToString();
+                            appElemento.InnerText = appRigaO.ToString();
                                 mioDoc.DocumentElement.AppendChild(appElemento);
                             } else
                             {
@@ -1016,17 +1016,17 @@ namespace MergeOrder
         /// </summary>
         /// <param name="listaOrdini"></param>
         /// <param name="utente"></param>
-        /// <param name="passoword"></param>
+        /// <param name="password"></param>
         /// <param name="log"></param>
-        public void ImportaDocumenti(List<OrdineCSV> listaOrdini, string utente, string passoword, ILog log)
+        public void ImportaDocumenti(List<OrdineCSV> listaOrdini, string utente, string password, ILog log)
         {
             foreach (OrdineCSV ordine in listaOrdini)
             {
-               ImportaDocumento(ordine, utente, passoword, log);
+               ImportaDocumento(ordine, utente, password, log);
             }
         }
 
-        public void ImportaDocumento(OrdineCSV ordine, string utente, string passoword, ILog log)
+        public void ImportaDocumento(OrdineCSV ordine, string utente, string password, ILog log)
         {
             int appSessione;
             BusService.BUSServiceSoapClient MioServizio;
@@ -1052,7 +1052,7 @@ namespace MergeOrder
                 try
                 {
                     MioServizio = new BusService.BUSServiceSoapClient();
-                    appRisposta = MioServizio.Inizializza(utente, passoword);
+                    appRisposta = MioServizio.Inizializza(utente, password);
                     appSessione = appRisposta.ID;
                 }
                 catch (Exception ex)
@@ -1086,9 +1086,9 @@ namespace MergeOrder
                     {
                     //GENERO RIGHE DOCUMENTO
                     string appIdDocumento = appRisposta.Rifout;
-                        List<XmlDocument> mieRigheATTUALI = ordine.getXMLRigheDocumento(appSessione, appIdDocumento, ordine , mngBus, log, ordine.OrdNazione);
+                        List<XmlDocument> mieRighe = ordine.getXMLRigheDocumento(appSessione, appIdDocumento, ordine , mngBus, log, ordine.OrdNazione);
                         int appRiga = 0;
-                        foreach (XmlDocument miaRiga in mieRigheATTUALI)
+                        foreach (XmlDocument miaRiga in mieRighe)
                         {
                             appRiga++;
                             appRisposta = MioServizio.NuovaRigaDocumentoXML(miaRiga.OuterXml);
@@ -1126,17 +1126,17 @@ namespace MergeOrder
         /// </summary>
         /// <param name="listaOrdini"></param>
         /// <param name="utente"></param>
-        /// <param name="passoword"></param>
-        public void Importa(List<OrdineCSV> listaOrdini, string utente, string passoword)
+        /// <param name="password"></param>
+        public void Importa(List<OrdineCSV> listaOrdini, string utente, string password)
         {
             //CREO ORDINI VENDOR IN BUSINESS
             foreach (OrdineCSV ordine in listaOrdini)
             {
-                Importa(ordine, utente, passoword);
+                Importa(ordine, utente, password);
             }
         }
 
-        public void Importa(OrdineCSV ordine, string utente, string passoword)
+        public void Importa(OrdineCSV ordine, string utente, string password)
         {
             int appSessione;
             BusService.BUSServiceSoapClient MioServizio;
@@ -1148,7 +1148,7 @@ namespace MergeOrder
                 try
                 {
                     MioServizio = new BusService.BUSServiceSoapClient();
-                    appRisposta = MioServizio.Inizializza(utente, passoword);
+                    appRisposta = MioServizio.Inizializza(utente, password);
                     appSessione = appRisposta.ID;
                 }
                 catch (Exception ex)
@@ -1182,9 +1182,9 @@ namespace MergeOrder
                     {
                         //GENERO RIGHE ORDINE
                         string appIdOrdine = appRisposta.Rifout;
-                        List<XmlDocument> mieRigheATTUALI = ordine.getXMLRigheOrdine(appSessione, appIdOrdine, ordine);
+                        List<XmlDocument> mieRighe = ordine.getXMLRigheOrdine(appSessione, appIdOrdine, ordine);
                         int appRiga = 0;
-                        foreach (XmlDocument miaRiga in mieRigheATTUALI)
+                        foreach (XmlDocument miaRiga in mieRighe)
                         {
                             appRiga++;
                             appRisposta = MioServizio.NuovaRigaXML(miaRiga.OuterXml);
@@ -1318,9 +1318,9 @@ namespace MergeOrder
                                group miaRiga by miaRiga.IDOrdine into mioOrdine
                                orderby mioOrdine.Key
                                select mioOrdine;
-            foreach (var miglioOrdine in appOrdersCSV)
+            foreach (var gruppoOrdine in appOrdersCSV)
             {
-              appResult.Add(new OrdineCSV(miglioOrdine.ToList<OrdineCSV.Riga>(),italia, this.mngDest, this.mngBus));
+              appResult.Add(new OrdineCSV(gruppoOrdine.ToList<OrdineCSV.Riga>(),italia, this.mngDest, this.mngBus));
             }
             
            return appResult;
@@ -1522,9 +1522,9 @@ namespace MergeOrder
             return getSafeDate(drApp, nomecolonna, DateTime.Now);
         }
 
-        private DateTime getSafeDate(SqlDataReader drApp, String nomecolonna, DateTime database)
+        private DateTime getSafeDate(SqlDataReader drApp, String nomecolonna, DateTime predefinita)
         {
-            DateTime app = database;
+            DateTime app = predefinita;
             try
             {
                 int i = drApp.GetOrdinal(nomecolonna);

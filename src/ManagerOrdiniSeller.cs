@@ -139,23 +139,23 @@ namespace MergeOrder
             }
         }
 
-        public void Importa(List<OrdineXML> listaOrdini, string utente, string passoword)
+        public void Importa(List<OrdineXML> listaOrdini, string utente, string password)
         {
             foreach (var ordine in listaOrdini)
             {
-                Importa(ordine, utente, passoword);
+                Importa(ordine, utente, password);
             }
         }
 
-        public void ImportaDocumento(List<OrdineXML> listaOrdini, string utente, string passoword)
+        public void ImportaDocumento(List<OrdineXML> listaOrdini, string utente, string password)
         {
             foreach (var ordine in listaOrdini)
             {
-                ImportaDocumento(ordine, utente, passoword);
+                ImportaDocumento(ordine, utente, password);
             }
         }
 
-        public void Importa(OrdineXML ordine, string utente, string passoword)
+        public void Importa(OrdineXML ordine, string utente, string password)
         {
             int IDSessione;
 
@@ -172,7 +172,7 @@ namespace MergeOrder
                 // crea sessione
                 try
                 {
-                    Esito = appClient.Inizializza(utente, passoword);
+                    Esito = appClient.Inizializza(utente, password);
                     IDSessione = Esito.ID;
                 }
                 catch (Exception exx)
@@ -200,7 +200,7 @@ namespace MergeOrder
                     // salva destinazione
                     string idDestinazione = InserisciDestinazione(appClient, ordine, IDSessione, idConto);
 
-                    string IdArticolo;
+                    string idOrdine;
                     foreach (var riga in ordine.Righe)
                     {
                         Esito = appClient.EsisteArticolo(IDSessione, riga.Codice);
@@ -220,8 +220,8 @@ namespace MergeOrder
                     if (Esito.Esito)
                     {
                         // salva righe
-                        IdArticolo = Esito.Rifout;
-                        List<XmlDocument> listaRighe = ordine.getXMLRigheOrdine(IDSessione, IdArticolo, ordine);
+                        idOrdine = Esito.Rifout;
+                        List<XmlDocument> listaRighe = ordine.getXMLRigheOrdine(IDSessione, idOrdine, ordine);
                         int i = 0;
                         foreach (var xml_RigaOrdine in listaRighe)
                         {
@@ -229,7 +229,7 @@ namespace MergeOrder
                             Esito = appClient.NuovaRigaXML(xml_RigaOrdine.OuterXml);
                             if (!Esito.Esito)
                             {
-                                throw new Exception("La riga " + i.ToString() + "dell'ordine " + ordine.Numero + " (" + IdArticolo + ") non inserito!" + "\r\n" + Esito.ErrDesc);
+                                throw new Exception("La riga " + i.ToString() + "dell'ordine " + ordine.Numero + " (" + idOrdine + ") non inserito!" + "\r\n" + Esito.ErrDesc);
                             }
                         }
                         Esito = appClient.SalvaOrdine(IDSessione);
@@ -259,7 +259,7 @@ namespace MergeOrder
             }
         }
 
-        public void ImportaDocumento(OrdineXML ordine, string utente, string passoword)
+        public void ImportaDocumento(OrdineXML ordine, string utente, string password)
         {
             int IDSessione;
             BusService.BUSServiceSoapClient appClient = new BusService.BUSServiceSoapClient();
@@ -268,7 +268,7 @@ namespace MergeOrder
             // crea sessione
             try
             {
-                Esito = appClient.Inizializza(utente, passoword);
+                Esito = appClient.Inizializza(utente, password);
                 IDSessione = Esito.ID;
             }
             catch (Exception exx)
@@ -323,8 +323,8 @@ namespace MergeOrder
                     if (Esito.Esito)
                     {
                         // salva righe
-                        string IDRigaDocumento = Esito.Rifout;
-                        List<XmlDocument> listaRighe = ordine.getXMLRigheDocumento(IDSessione, IDRigaDocumento, ordine);
+                        string idDocumento = Esito.Rifout;
+                        List<XmlDocument> listaRighe = ordine.getXMLRigheDocumento(IDSessione, idDocumento, ordine);
                         int i = 0;
                         foreach (var xml_RigaDocumento in listaRighe)
                         {
@@ -332,7 +332,7 @@ namespace MergeOrder
                             Esito = appClient.NuovaRigaDocumentoXML(xml_RigaDocumento.OuterXml);
                             if (!Esito.Esito)
                             {
-                                throw new Exception("La riga " + i.ToString() + "del documento " + ordine.Numero + " (" + IDRigaDocumento + ") non inserito!" + "\r\n" + Esito.ErrDesc);
+                                throw new Exception("La riga " + i.ToString() + "del documento " + ordine.Numero + " (" + idDocumento + ") non inserito!" + "\r\n" + Esito.ErrDesc);
                             }
                         }
                         Esito = appClient.SalvaDocumento(IDSessione);
@@ -555,7 +555,7 @@ namespace MergeOrder
                 {
                     DataValida = false;
 
-                    SqlCommand vettoreCmd = new SqlCommand((@" SELECT[ob_id_ordine_bind],[ob_id_stato],coalesce([so_stato_ordine_business],0) as StatoOrdineBind,[ob_data_ins],[ob_user_ins],
+                    SqlCommand comOrdine = new SqlCommand((@" SELECT[ob_id_ordine_bind],[ob_id_stato],coalesce([so_stato_ordine_business],0) as StatoOrdineBind,[ob_data_ins],[ob_user_ins],
 [ob_data_mod],[ob_user_mod],[ob_date_time],[ob_date],[ob_status_code],[ob_status_name],[ob_marketplace],
 [ob_method_payment_id],[ob_payment_method_name],[ob_order_number],[ob_ebay_order_id],[ob_carrier],[ob_carrier_state],
 [ob_id_customer],[ob_id_node],[ob_order_total],[ob_order_subtotal],[ob_order_discount],[ob_coupon_discount],
@@ -578,8 +578,8 @@ namespace MergeOrder
 from [OrdineBind] LEFT JOIN OrdineBindStati on ob_id_ordine_bind = so_id_ordine_bind
 where ob_id_ordine_bind=@IDOrdine"
                         ), cnn);
-                    vettoreCmd.Parameters.AddWithValue("@IDOrdine", numero);
-                    dr = vettoreCmd.ExecuteReader();
+                    comOrdine.Parameters.AddWithValue("@IDOrdine", numero);
+                    dr = comOrdine.ExecuteReader();
                     if (dr.Read())
                     {
                         DataOriginale = null;
@@ -755,50 +755,50 @@ where ob_id_ordine_bind=@IDOrdine"
 
             private string getSafeString(SqlDataReader drApp, string nomecolonna)
             {
-                string iRet = "";
+                string ris = "";
                 try
                 {
                     int iCol = drApp.GetOrdinal(nomecolonna);
                     if (!drApp.IsDBNull(iCol))
-                        iRet = drApp.GetString(iCol);
+                        ris = drApp.GetString(iCol);
                 }
                 catch (Exception ex)
                 {
                     throw new Exception("Errore in recupero stringa dalla colonna " + nomecolonna,ex);
                 }
-                return iRet;
+                return ris;
             }
 
             private int getSafeint(SqlDataReader drApp, string nomecolonna)
             {
-                int iRet = 0;
+                int ris = 0;
                 try
                 {
                     int iCol = drApp.GetOrdinal(nomecolonna);
                     if (!drApp.IsDBNull(iCol))
-                        iRet = drApp.GetInt32(iCol);
+                        ris = drApp.GetInt32(iCol);
                 }
                 catch (Exception ex)
                 {
                     throw new Exception("Errore in recupero intero dalla colonna " + nomecolonna, ex);
                 }
-                return iRet;
+                return ris;
             }
 
             private decimal getSafeDecimal(SqlDataReader drApp, string nomecolonna)
             {
-                decimal iRet = 0;
+                decimal ris = 0;
                 try
                 {
                     int iCol = drApp.GetOrdinal(nomecolonna);
                     if (!drApp.IsDBNull(iCol))
-                        iRet = drApp.GetDecimal(iCol);
+                        ris = drApp.GetDecimal(iCol);
                 }
                 catch (Exception ex)
                 {
                     throw new Exception("Errore in recupero decimale dalla colonna " + nomecolonna, ex);
                 }
-                return iRet;
+                return ris;
             }
 
             private DateTime getSafeDate(SqlDataReader drApp, string nomecolonna)
@@ -806,20 +806,20 @@ where ob_id_ordine_bind=@IDOrdine"
                return getSafeDate(drApp, nomecolonna, DateTime.Now);
             }
 
-            private DateTime getSafeDate(SqlDataReader drApp, string nomecolonna, DateTime database)
+            private DateTime getSafeDate(SqlDataReader drApp, string nomecolonna, DateTime predefinita)
             {
-                DateTime iRet = database;
+                DateTime ris = predefinita;
                 try
                 {
                     int iCol = drApp.GetOrdinal(nomecolonna);
                     if (!drApp.IsDBNull(iCol))
-                        iRet = drApp.GetDateTime(iCol);
+                        ris = drApp.GetDateTime(iCol);
                 }
                 catch (Exception ex)
                 {
                     throw new Exception("Errore in recupero DateTime dalla colonna " + nomecolonna, ex);
                 }
-                return iRet;
+                return ris;
             }
 
             private void CaricaRigheDaDB(int numero, SqlConnection cnn, bool blnUsaDatiSupplier)
@@ -827,15 +827,15 @@ where ob_id_ordine_bind=@IDOrdine"
                 SqlDataReader dr = null;
                 try
                 {
-                    SqlCommand comDataInserimento = new SqlCommand((@" SELECT [rb_id_riga_bind],[rb_id_ordine_bind],[rb_id_stato],[rb_data_ins],[rb_user_ins],[rb_data_mod],[rb_user_mod],[rb_n_riga],[rb_id_product],
+                    SqlCommand comRighe = new SqlCommand((@" SELECT [rb_id_riga_bind],[rb_id_ordine_bind],[rb_id_stato],[rb_data_ins],[rb_user_ins],[rb_data_mod],[rb_user_mod],[rb_n_riga],[rb_id_product],
 [rb_sku_product],[rb_id_supplier],[rb_supplier_name],[rb_item_name],[rb_quantita],[rb_prezzo],[rb_prezzolordo],
 [rb_valore],[rb_valorelordo],[rb_percentualeiva],[rb_iva],[rb_valuta],rb_asin_bind, coalesce(rb_asin_bind,'') as rb_asin_bind, rb_barcode_bind, rb_brand_bind,
 [rb_supplier_sku_conf],[rb_qta_supplier_conf],[rb_qta_conf], [rb_sku_bind],
  coalesce(fo_conto,0) as Fornitore
  FROM [RigaOrdineBind] left join Fornitore on rb_id_supplier = fo_IDBind
   where rb_id_ordine_bind = @IDOrdine"), cnn);
-                    comDataInserimento.Parameters.AddWithValue("@IDOrdine", numero);
-                    dr = comDataInserimento.ExecuteReader();
+                    comRighe.Parameters.AddWithValue("@IDOrdine", numero);
+                    dr = comRighe.ExecuteReader();
                     while (dr.Read())
                     {
                         if (!blnUsaDatiSupplier) // uso SKU post conferma

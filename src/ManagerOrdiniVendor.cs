@@ -497,13 +497,13 @@ namespace MergeOrder {
                 
                 private int CaricaDisponibilita(string sku, SqlConnection cnn) {
                   
-                    int totaleDisponybilita = 0;
+                    int totaleDisponibilita = 0;
                     SqlCommand sqlCercaDemand = new SqlCommand("SELECT coalesce([supplier_sku],'') as supplier_sku,coalesce([amazonvendor_sku],'') as amazonvendor_sku,coalesce([bindcommerce_sku],'') as bindcommerce_sku,[last_update],coalesce([stock],0) as stock,0.0 AS Prezzo, Fornitori.Name FROM [TranscodingSKU] left join [Fornitori] on [TranscodingSKU].supplier_bind_id = Fornitori.IDBind  where amazonvendor_sku = @articolo or bindcommerce_sku = @articolo or [supplier_sku] = @articolo", cnn);
                     sqlCercaDemand.Parameters.AddWithValue("@articolo", sku);
                     SqlDataReader reader = sqlCercaDemand.ExecuteReader();
                     try {
                         while (reader.Read()) {
-                            totaleDisponybilita += reader.GetInt32(4);
+                            totaleDisponibilita += reader.GetInt32(4);
 
                             lstDispo.Add(new Disponibilita(reader.GetString(0), reader.GetString(1),reader.GetString (2), reader.GetInt32 (4),reader.GetDecimal (5),reader.IsDBNull(6) ? "" : reader.GetString (6)));
                         }
@@ -517,7 +517,7 @@ namespace MergeOrder {
                         int confErp = decimal.ToInt32(SUBMITTED_QTY);
                         Confermato = confErp;
                     }
-                    return totaleDisponybilita;
+                    return totaleDisponibilita;
                 }
 
 

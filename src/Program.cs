@@ -123,7 +123,7 @@ namespace MergeOrder
 
         }
 
-        public void Importa(List<Articolo> listaArticoli, string utente, string passoword)
+        public void Importa(List<Articolo> listaArticoli, string utente, string password)
         {
             int idSessione;
             BusService.BUSServiceSoapClient c;
@@ -136,7 +136,7 @@ namespace MergeOrder
                 try
                 {
                     c = new BusService.BUSServiceSoapClient();
-                    r = c.Inizializza(utente, passoword);
+                    r = c.Inizializza(utente, password);
                     idSessione = r.ID;
 
                 }
