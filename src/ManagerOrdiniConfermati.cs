@@ -101,7 +101,7 @@ namespace MergeOrder
                     CodiceDestinazione = mngDest.getDestBusiness(getCodiceDestinazione());
                     if (this.OrdNazione.ValutaCodInt!="")
                     {
-                        cambio = mngBus.getCambioValido(((ManagerNazione.Nazione)this.OrdNazione).Valuta, DataOrdine);
+                        cambio = mngBus.getCambioValido(this.OrdNazione.Valuta, DataOrdine);
                     }
                     else
                     {
@@ -283,13 +283,11 @@ namespace MergeOrder
             {
                 try
                 {
-                    int appRighe = 0;
                     List<XmlDocument> appListaRighe = new List<XmlDocument>();
                     foreach (OrdineCSV.Riga riga in this.Righe)
                     {
                         if (riga.DaFatturare > 0)
                         {
-                            appRighe++;
                             XmlDocument mioDoc = new XmlDocument();
                             mioDoc.AppendChild(mioDoc.CreateElement("RigaDocumento"));
                             XmlAttribute appAttributo = mioDoc.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
@@ -443,7 +441,6 @@ namespace MergeOrder
             {
                 try
                 {
-                    int appRighe = 0;
                     XmlElement appNodo;
                     XmlDocument mioDoc = new XmlDocument();
                     mioDoc.AppendChild(mioDoc.CreateElement("TestataOrdineEx"));
@@ -630,11 +627,9 @@ namespace MergeOrder
             {
                 try
                 {
-                    int appRighe = 0;
                     List<XmlDocument> appListaRighe = new List<XmlDocument>();
                     foreach (OrdineCSV.Riga riga in this.Righe)
                     {
-                        appRighe++;
                         XmlDocument mioDoc = new XmlDocument();
                         mioDoc.AppendChild(mioDoc.CreateElement("RigaOrdineEx"));
                         XmlAttribute appAttributo = mioDoc.CreateAttribute("xmlns", "xsi", "http://www.w3.org/2000/xmlns/");
@@ -923,8 +918,7 @@ namespace MergeOrder
                     this.Fornitore = Fornitore.ToString();
                     this.CodiceFornitore = Fornitore;
                     this.NotaProdotto = NotaProdotto;
-                    string appPrezzo = Costo;
-                    this.Costo = decimal.Parse(appPrezzo.Replace("EUR", "").Trim() );
+                    this.Costo = decimal.Parse(Costo.Replace("EUR", "").Trim() );
                    
                     this.Valore = this.Costo * this.Ordinata;
                     if (ASIN=="")
@@ -957,7 +951,6 @@ namespace MergeOrder
             log = LogManager.GetLogger("MergeOrder");
             this.CONTO_AMAZON = Properties.Settings.Default.ContoAmazon;
 
-            XmlConfigurator.Configure(new FileInfo(Properties.Settings.Default.log4net));
             righeDocumento = new List<OrdineCSV.Riga>();
             SqlCercaTestata = new SqlCommand("SELECT oc_ID FROM OrdineCSV WHERE oc_Numero=@Numero", cnn);
             SqlCercaTestata.Parameters.Add(new SqlParameter("@Numero", System.Data.SqlDbType.NVarChar, 50));
@@ -1063,8 +1056,6 @@ namespace MergeOrder
                 try
                 {
 
-                    string appContoAMazon = CONTO_AMAZON;
-
                     //GENERO ARTICOLI
                     foreach (OrdineCSV.Riga riga in ordine.Righe)
                     {
@@ -1080,7 +1071,7 @@ namespace MergeOrder
                     }
 
                     //GENERO TESTATA DOCUMENTO
-                    XmlDocument appXMLDocumento = ordine.getXMLDocumento(appSessione, utente, appContoAMazon);
+                    XmlDocument appXMLDocumento = ordine.getXMLDocumento(appSessione, utente, CONTO_AMAZON);
                     appRisposta = MioServizio.NuovoDocumentoXML(appXMLDocumento.OuterXml);
                     if (appRisposta.Esito)
                     {
@@ -1159,8 +1150,6 @@ namespace MergeOrder
                 try
                 {
 
-                    string appContoAMazon = CONTO_AMAZON;
-
                     //GENERO ARTICOLI
                     foreach (OrdineCSV.Riga riga in ordine.Righe)
                     {
@@ -1176,7 +1165,7 @@ namespace MergeOrder
                     }
 
                     //GENERO TESTATA ORDINE
-                    XmlDocument appXMLOrdine = ordine.getXMLOrdine(appSessione, utente, appContoAMazon);
+                    XmlDocument appXMLOrdine = ordine.getXMLOrdine(appSessione, utente, CONTO_AMAZON);
                     appRisposta = MioServizio.NuovoOrdineXML(appXMLOrdine.OuterXml);
                     if (appRisposta.Esito)
                     {
@@ -1222,7 +1211,6 @@ namespace MergeOrder
         public void SalvaOrdine(OrdineCSV ordine)
         {
             int appIdOrdine;
-            DateTime now = System.DateTime.Now;
 
             SqlCercaTestata.Parameters["@Numero"].Value = ordine.IDOrdine;
             object appRisultato = SqlCercaTestata.ExecuteScalar();
@@ -1379,7 +1367,7 @@ namespace MergeOrder
                     if (drApp != null && (drApp.IsClosed == false))
                         drApp.Close();
                 }
-                catch (Exception ex3)
+                catch (Exception)
                 {
                     //no eccezione
                     
@@ -1438,7 +1426,7 @@ namespace MergeOrder
                     }
                         
                 }
-                catch (Exception ex3)
+                catch (Exception)
                 {
                     //no eccezione
 

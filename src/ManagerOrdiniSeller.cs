@@ -34,7 +34,7 @@ namespace MergeOrder
             SqlSalvaTestata.Parameters.Add(new SqlParameter("@TotaleIVA", SqlDbType.Decimal));
             SqlSalvaTestata.Parameters.Add(new SqlParameter("@Totale", SqlDbType.Decimal));
             SqlSalvaTestata.Parameters.Add(new SqlParameter("@DataIns", SqlDbType.DateTime));
-            SqlSalvaTestata.Parameters.AddWithValue("@UserIns", WindowsIdentity.GetCurrent().Name); ;
+            SqlSalvaTestata.Parameters.AddWithValue("@UserIns", WindowsIdentity.GetCurrent().Name);
             SqlAggiornaTestata = new SqlCommand("UPDATE OrdineSeller SET os_Tipo = @Tipo, os_CodCli = @CodCli, os_TotaleNetto=@TotaleNetto, os_TotaleIVA=@TotaleIVA, os_Totale=@Totale, os_DataMod = @DataMod , os_UserMod = @UserMod  WHERE os_ID = @ID", cnn);
             SqlAggiornaTestata.Parameters.Add(new SqlParameter("@Tipo", SqlDbType.NVarChar, 50));
             SqlAggiornaTestata.Parameters.Add(new SqlParameter("@CodCli", SqlDbType.NVarChar, 50));
@@ -55,7 +55,7 @@ namespace MergeOrder
             SqlSalvaRiga.Parameters.Add(new SqlParameter("@Qta", SqlDbType.Decimal));
             SqlSalvaRiga.Parameters.Add(new SqlParameter("@Totale", SqlDbType.Decimal));
             SqlSalvaRiga.Parameters.Add(new SqlParameter("@DataIns", SqlDbType.DateTime));
-            SqlSalvaRiga.Parameters.AddWithValue("@UserIns", WindowsIdentity.GetCurrent().Name); ;
+            SqlSalvaRiga.Parameters.AddWithValue("@UserIns", WindowsIdentity.GetCurrent().Name);
             SqlAggiornaRiga = new SqlCommand("UPDATE RigaSeller SET  rs_Descrizione=@Descrizione, rs_Qta=@Qta, rs_Totale=@Totale, rs_Datamod=@DataMod, rs_UserMod = @UserMod WHERE rs_ID = @ID AND rs_IDOrdine=@IDOrdine", cnn);
             SqlAggiornaRiga.Parameters.Add(new SqlParameter("@Descrizione", SqlDbType.NVarChar, 50));
             SqlAggiornaRiga.Parameters.Add(new SqlParameter("@Qta", SqlDbType.Decimal));
@@ -164,8 +164,7 @@ namespace MergeOrder
             {
                 datadoc = DateTime.Now;
             }
-            string anno = datadoc.Year.ToString();
-            if (!Bus.EsisteOrdine(ordine.Numero, "S", ordine.OrdNazione.TipoDocumento, Convert.ToInt32(anno)))
+            if (!Bus.EsisteOrdine(ordine.Numero, "S", ordine.OrdNazione.TipoDocumento, datadoc.Year))
             {
                 BusService.BUSServiceSoapClient appClient = new BusService.BUSServiceSoapClient();
                 BusService.Resp Esito;
@@ -1182,7 +1181,7 @@ where ob_id_ordine_bind=@IDOrdine"
                     elem.InnerText = idSessione.ToString();
                     xmlDest.DocumentElement.AppendChild(elem);
                     elem = xmlDest.CreateElement("conto");
-                    elem.InnerText = conto.ToString();
+                    elem.InnerText = conto;
                     xmlDest.DocumentElement.AppendChild(elem);
                     elem = xmlDest.CreateElement("coddest");
                     elem.InnerText = 0.ToString();
@@ -1646,7 +1645,7 @@ where ob_id_ordine_bind=@IDOrdine"
                 elem.InnerText = idConto;
                 xmlOrdine.DocumentElement.AppendChild(elem);
                 elem = xmlOrdine.CreateElement("tipobf");
-                elem.InnerText = (17).ToString();
+                elem.InnerText = 17.ToString();
                 xmlOrdine.DocumentElement.AppendChild(elem);
                 elem = xmlOrdine.CreateElement("agente");
                 elem.InnerText = 0.ToString();
@@ -1980,7 +1979,7 @@ where ob_id_ordine_bind=@IDOrdine"
                     }
                 }
                 intRet = (from x in lstIvaArticoli
-                          join y in appOrdine.mngBus.getIveBusiness() on new { bitCodiceIvaBiz = x } equals new { bitCodiceIvaBiz = y.Codice }
+                          join y in appOrdine.mngBus.getIveBusiness() on x equals y.Codice
                           select new
                           {
                               codiceIvaBus  = y.Codice,

@@ -514,8 +514,7 @@ namespace MergeOrder {
                 Fornitori = lstDispo.Count;
                     if (Fornitori ==1) {
 
-                        int confErp = decimal.ToInt32(SUBMITTED_QTY);
-                        Confermato = confErp;
+                        Confermato = decimal.ToInt32(SUBMITTED_QTY);
                     }
                     return totaleDisponibilita;
                 }
