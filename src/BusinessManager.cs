@@ -15,7 +15,6 @@ namespace MergeOrder
                 this.Codice = codice;
             }
         }
-        ManagerNazione mngNaz;
         SqlConnection cnn;
         SqlCommand chkConto;
         SqlCommand chkOrdine;
@@ -24,7 +23,7 @@ namespace MergeOrder
         SqlCommand noteOrdinato;
         SqlCommand totOrdine;
         SqlCommand cmdImpostaFlagConto;
-        SqlCommand cmdGetVauta;
+        SqlCommand cmdGetCambio;
         SqlCommand cmdImpostaValoreInValutaOrdine;
         SqlCommand cmdImpostaValoreInValutaDocumento;
         SqlCommand cmdImpostaCambioInDocumento;
@@ -94,9 +93,9 @@ namespace MergeOrder
             cmdImpostaFlagConto.Parameters.Add(new SqlParameter("@ditta", System.Data.SqlDbType.NVarChar, 12));
             cmdImpostaFlagConto.Parameters.Add(new SqlParameter("@IdConto", System.Data.SqlDbType.Int));
 
-            cmdGetVauta = new SqlCommand("select wx_cambio from cambi where wx_codvalu=@CodValuta and  (wx_dtvalid = @data or wx_dtvalid = dateadd(dd, -1, @data) or wx_dtvalid = dateadd(dd, -2, @data) or wx_dtvalid = dateadd(dd, -3, @data) or wx_dtvalid = dateadd(dd, -4, @data) or wx_dtvalid = dateadd(dd, -5, @data) or wx_dtvalid = dateadd(dd, -6, @data))  ORDER BY  wx_dtvalid desc ", cnn);
-            cmdGetVauta.Parameters.Add(new SqlParameter("@CodValuta", System.Data.SqlDbType.Int));
-            cmdGetVauta.Parameters.Add(new SqlParameter("@data", System.Data.SqlDbType.Date));
+            cmdGetCambio = new SqlCommand("select wx_cambio from cambi where wx_codvalu=@CodValuta and  (wx_dtvalid = @data or wx_dtvalid = dateadd(dd, -1, @data) or wx_dtvalid = dateadd(dd, -2, @data) or wx_dtvalid = dateadd(dd, -3, @data) or wx_dtvalid = dateadd(dd, -4, @data) or wx_dtvalid = dateadd(dd, -5, @data) or wx_dtvalid = dateadd(dd, -6, @data))  ORDER BY  wx_dtvalid desc ", cnn);
+            cmdGetCambio.Parameters.Add(new SqlParameter("@CodValuta", System.Data.SqlDbType.Int));
+            cmdGetCambio.Parameters.Add(new SqlParameter("@data", System.Data.SqlDbType.Date));
 
             cmdImpostaValoreInValutaOrdine = new SqlCommand(@"update movord set mo_prezvalc=mo_prezzo, mo_valorev=mo_valore from movord 
  inner join testord on movord.codditt = testord.codditt and movord.mo_tipork = testord.td_tipork and movord.mo_anno = testord.td_anno and movord.mo_serie = testord.td_serie and movord.mo_numord = testord.td_numord 
@@ -363,14 +362,14 @@ FROM            movord INNER JOIN
 
         public decimal getCambioValido(int codValuta, DateTime dataOrdine)
         {
-            cmdGetVauta.Parameters["@CodValuta"].Value = codValuta;
-            cmdGetVauta.Parameters["@data"].Value = dataOrdine;
+            cmdGetCambio.Parameters["@CodValuta"].Value = codValuta;
+            cmdGetCambio.Parameters["@data"].Value = dataOrdine;
             
             decimal ret;
 
             try
             {
-                ret = (decimal)cmdGetVauta.ExecuteScalar();
+                ret = (decimal)cmdGetCambio.ExecuteScalar();
             }
             catch
             {
@@ -591,7 +590,7 @@ FROM            movord INNER JOIN
             {
                 if (r == 0)
                 {
-                    r = Convert.ToInt32(mngNaz.Nazioni.Where(ita => ita.CodNazione == "I").Select(ita => ita.CodIva).FirstOrDefault());
+                    r = mngNaz.Nazioni.Where(ita => ita.CodNazione == ManagerNazione.CODICE_NAZIONE_ITALIA).Select(ita => ita.CodIva).FirstOrDefault();
                 }
             }
 

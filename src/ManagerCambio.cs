@@ -167,13 +167,13 @@ namespace MergeOrder
                 {
                     if (cube.Attributes["time"] != null)
                     {
-                        data = DateTime.Parse(cube.Attributes["time"].Value.ToString());
+                        data = DateTime.Parse(cube.Attributes["time"].Value);
 
                         foreach (XmlNode cube1 in cube.ChildNodes)
                         {
                             if (cube1.Attributes["currency"] != null && cube1.Attributes["rate"] != null)
                             {
-                                currency = cube1.Attributes["currency"].Value.ToString();
+                                currency = cube1.Attributes["currency"].Value;
                                 valuta = mngNaz.getIDValuta(currency);
                                 if (!valuta.HasValue)
                                 {
@@ -184,7 +184,7 @@ namespace MergeOrder
 
                                 if (valuta.HasValue)                                                           
                                 {   
-                                    rate = decimal.Parse(cube1.Attributes["rate"].Value.ToString(), CultureInfo.InvariantCulture);
+                                    rate = decimal.Parse(cube1.Attributes["rate"].Value, CultureInfo.InvariantCulture);
                                     cambi.Add(new Cambio(valuta.Value, currency,rate , data));
                                     // aggiunge i cambi anche per sabato e domenica se il giorno è venerdì
                                     if (data.DayOfWeek == DayOfWeek.Friday)

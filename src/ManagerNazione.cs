@@ -100,12 +100,8 @@ namespace MergeOrder
 
         public int? getIDValuta(string CodiceValuta)
         {
-            int? ret = null;
-
              Nazione nazi = Nazioni.Where( app => app.ValutaCodInt == CodiceValuta ).FirstOrDefault();
-             ret = nazi == null ? (int?)null :  nazi.Valuta;
-
-             return ret;
+             return nazi == null ? (int?)null :  nazi.Valuta;
         }
 
         public class Nazione

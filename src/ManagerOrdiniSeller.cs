@@ -1941,7 +1941,7 @@ where ob_id_ordine_bind=@IDOrdine"
             private int getIvaArticolo(Riga appRiga, ManagerOrdiniSeller.OrdineXML appOrdine, bool IvaArticolo)
             {
                 int intRet;
-                if ((appOrdine.OrdNazione.CodNazione == "I") | IvaArticolo)
+                if ((appOrdine.OrdNazione.CodNazione == ManagerNazione.CODICE_NAZIONE_ITALIA) | IvaArticolo)
                 {
                     if (appRiga.Codice != Properties.Settings.Default.CodiceSpeseTrasporto)
                     {

@@ -132,7 +132,7 @@ namespace MergeOrder.Dialog
             this.btnAssegna.Size = new Size(75, 23);
             this.btnAssegna.TabIndex = 0;
             this.btnAssegna.Text = "Assegna";
-            this.btnAssegna.Click += new EventHandler(this.simpleButton1_Click);
+            this.btnAssegna.Click += new EventHandler(this.btnAssegna_Click);
             // 
             // VisualizzaDateDaValidare
             // 
@@ -163,7 +163,6 @@ namespace MergeOrder.Dialog
 
         private void gridView1_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            var edit = sender as BaseEdit;
             BaseView view = this.grdOrdini.DefaultView;
             view.PostEditor();
             view.UpdateCurrentRow();
@@ -174,7 +173,7 @@ namespace MergeOrder.Dialog
 
         #region Eventi form
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnAssegna_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.OK;
             this.Close();

@@ -191,19 +191,19 @@ namespace MergeOrder.Pannelli
 
 
                     //evidenzio il cliente già fatturato
-                    DevExpress.XtraEditors.FormatConditionRuleValue formatConditionGaiaFatturata = new DevExpress.XtraEditors.FormatConditionRuleValue();
-                    formatConditionGaiaFatturata.Appearance.BackColor = Color.Yellow;
-                    formatConditionGaiaFatturata.Appearance.Options.UseBackColor = true;
-                    formatConditionGaiaFatturata.Condition = DevExpress.XtraEditors.FormatCondition.Expression;
+                    DevExpress.XtraEditors.FormatConditionRuleValue formatConditionGiaFatturata = new DevExpress.XtraEditors.FormatConditionRuleValue();
+                    formatConditionGiaFatturata.Appearance.BackColor = Color.Yellow;
+                    formatConditionGiaFatturata.Appearance.Options.UseBackColor = true;
+                    formatConditionGiaFatturata.Condition = DevExpress.XtraEditors.FormatCondition.Expression;
                     // Yellow applies where the shipped quantity is below the ordered quantity.
-                    formatConditionGaiaFatturata.Expression = "[Spedita] < [Ordinata]";
+                    formatConditionGiaFatturata.Expression = "[Spedita] < [Ordinata]";
 
-                    DevExpress.XtraGrid.GridFormatRule gridFormatRuleGiaFatturta = new DevExpress.XtraGrid.GridFormatRule();
-                    gridFormatRuleGiaFatturta.ApplyToRow = true;
-                    gridFormatRuleGiaFatturta.Enabled = true;
-                    gridFormatRuleGiaFatturta.Name = "Gia Fatturata";
-                    gridFormatRuleGiaFatturta.Rule = formatConditionGaiaFatturata;
-                    this.gridView1.FormatRules.Add(gridFormatRuleGiaFatturta);
+                    DevExpress.XtraGrid.GridFormatRule gridFormatRuleGiaFatturata = new DevExpress.XtraGrid.GridFormatRule();
+                    gridFormatRuleGiaFatturata.ApplyToRow = true;
+                    gridFormatRuleGiaFatturata.Enabled = true;
+                    gridFormatRuleGiaFatturata.Name = "Gia Fatturata";
+                    gridFormatRuleGiaFatturata.Rule = formatConditionGiaFatturata;
+                    this.gridView1.FormatRules.Add(gridFormatRuleGiaFatturata);
 
 
                     break;
@@ -572,17 +572,17 @@ namespace MergeOrder.Pannelli
             /// Forwards to the full constructor with fixed values: Divisa "EUR", Nazione1 and
             /// Nazione2 "IT", Perc "08000" and Modalita "TRF".
             /// </summary>
-            public AnticipoFatture(string conto, string tipoOrk, string anno, string serie, string numdoc, DateTime datdoc, DateTime datpag, decimal totnetto, decimal totiva, decimal totdoc,
+            public AnticipoFatture(string conto, string tipork, string anno, string serie, string numdoc, DateTime datdoc, DateTime datpag, decimal totnetto, decimal totiva, decimal totdoc,
                                     string codfis, string piva, string ragsoc, string indir, string citta, string cap) : 
-                this(conto, tipoOrk, anno, serie, numdoc, datdoc, datpag, "EUR", totnetto, totiva, totdoc, 
+                this(conto, tipork, anno, serie, numdoc, datdoc, datpag, "EUR", totnetto, totiva, totdoc, 
                         codfis, piva, ragsoc, indir, citta, cap, "IT", "IT", "08000", "TRF")
             { }
 
-            public AnticipoFatture(string conto, string tipoOrk, string anno, string serie, string numdoc, DateTime datdoc, DateTime datpag, string divisa, decimal totnetto, decimal totiva, decimal totdoc,
+            public AnticipoFatture(string conto, string tipork, string anno, string serie, string numdoc, DateTime datdoc, DateTime datpag, string divisa, decimal totnetto, decimal totiva, decimal totdoc,
                                     string codfis, string piva, string ragsoc, string indir, string citta, string cap, string nazione1, string nazione2, string perc, string modalita)
             {
                 Conto = conto;
-                Tipork = tipoOrk;
+                Tipork = tipork;
                 Anno = anno;
                 Serie = serie;
                 NumDoc = numdoc;
